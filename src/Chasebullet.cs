@@ -1,0 +1,75 @@
+using UnityEngine;
+using UnityEngine.AI;
+
+/// <summary>
+/// Homing shot that steers with a NavMeshAgent toward an object tagged "EnemyU".
+/// </summary>
+public class Chasebullet : MonoBehaviour
+{
+    public static float zs = 25;
+    public float speed = 15;
+    public float xs;
+    public float ys;
+    private NavMeshAgent pathfinder;
+    private Transform Enemy;
+    public float hp = 1;
+    public int atk=10;
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+        Destroy(this.gameObject, 7f);
+        pathfinder = GetComponent<NavMeshAgent>();
+        // Needs an object tagged "EnemyU" in the scene, otherwise transform access fails here.
+        Enemy = GameObject.FindGameObjectWithTag("EnemyU").transform;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Looked up again every frame so the shot switches to a new "EnemyU" once the previous one
+        // is gone.
+        Enemy = GameObject.FindGameObjectWithTag("EnemyU").transform;
+        pathfinder.SetDestination(Enemy.position);
+    }
+    public void touch(int hit)
+    {
+        hp -= hit;
+        if (hp <= 0)
+        {
+            hp = 0;
+            Destroy(gameObject);
+            DontDestroyOnLoad(gameObject);
+        }
+    }
+    /// <summary>
+    /// Hits every enemy script present on the collider, so an object carrying several takes atk
+    /// from each.
+    /// </summary>
+    void OnTriggerEnter(Collider collision)
+    {
+        GameObject other = collision.gameObject;
+        EnemyAiMove s = other.GetComponent<EnemyAiMove>();
+        if (s != null)
+        {
+            s.TakeDamage(atk);
+        }
+        Boss s2 = other.GetComponent<Boss>();
+        if (s2 != null)
+        {
+            s2.TakeDamage(atk);
+        }
+        boss2 s3 = other.GetComponent<boss2>();
+        if (s3 != null)
+        {
+            s3.TakeDamage(atk);
+        }
+        EnemyFighterAi s4 = other.GetComponent<EnemyFighterAi>();
+        if (s4 != null)
+        {
+            s4.TakeDamage(atk);
+        }
+        
+    }
+
+}

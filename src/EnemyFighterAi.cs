@@ -1,0 +1,78 @@
+using UnityEngine;
+using UnityEngine.AI;
+
+/// <summary>
+/// Chasing enemy that follows the object tagged "Player" and always drops a pickup when destroyed.
+/// </summary>
+public class EnemyFighterAi : MonoBehaviour
+{
+    private NavMeshAgent pathfinder;
+    private Transform Enemy;
+    public const float maxHp = 30;
+    public float hp = 30;
+    public GameObject upItem;
+    public GameObject hpItem;
+    public int luck;
+    public GameObject explode;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+        // maxHp doubles as the lifetime, so it self-destructs after 30 seconds.
+        Destroy(this.gameObject, maxHp);
+        pathfinder = GetComponent<NavMeshAgent>();
+        // Needs an object tagged "Player" when it spawns.
+        Enemy = GameObject.FindGameObjectWithTag("Player").transform;
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        pathfinder.SetDestination(Enemy.position);
+        
+    }
+    public void TakeDamage(int hit)
+    {
+        hp -= hit;
+        if (hp <= 0)
+        {
+            hp = 0;
+            // Range(1, 3) gives 1 or 2: even odds of a health pickup or an upgrade pickup.
+            luck = Random.Range(1, 3);
+            Instantiate(this.explode, transform.position, transform.rotation);
+            if (luck == 1)
+            {
+                Instantiate(this.hpItem, transform.position, transform.rotation);
+            }
+            else
+            {
+                Instantiate(this.upItem, transform.position, transform.rotation);
+            }
+            Destroy(gameObject);
+            DontDestroyOnLoad(gameObject);
+        }
+    }
+    void OnTriggerEnter(Collider collision)
+    {
+        GameObject other = collision.gameObject;
+        bullet s = other.GetComponent<bullet>();
+        if (s != null)
+        {
+            s.touch(1);
+        }
+        // Ramming the player costs the player 10 hp on each contact.
+        fighter s2 = other.GetComponent<fighter>();
+        if (s2 != null)
+        {
+            s2.TakeDamage(10);
+        }
+        Chasebullet s3 = other.GetComponent<Chasebullet>();
+        if (s3 != null)
+        {
+            s3.touch(1);
+        }
+
+    }
+}

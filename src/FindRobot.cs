@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class FindRobot : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+    void OnTriggerStay(Collider collision)
+    {
+        var ObjHit = collision.gameObject;
+        var isplayer = ObjHit.GetComponent<TowerRobot>();
+        if (isplayer != null)
+        {
+            // Points TowerEnemy's shared static target at an object tagged Robot while a robot is
+            // in range.
+            TowerEnemy.Enemy = GameObject.FindGameObjectWithTag("Robot").transform;
+        }
+    }
+}

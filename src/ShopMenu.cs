@@ -1,0 +1,52 @@
+using UnityEngine;
+
+/// <summary>
+/// S toggles the shop; opening freezes time via timeScale 0.
+/// </summary>
+public class ShopMenu : MonoBehaviour
+{
+    public static bool GameIsPaused;
+    public GameObject shopMenuUI;
+
+    /// <summary>
+    /// Tracks only toggles made with S; CloseMenu/OpenMenu called from UI buttons do not update it.
+    /// </summary>
+    private bool isOpenMenu;
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (Input.GetKeyDown(KeyCode.S))
+        {
+            if (isOpenMenu == false)
+            {
+                OpenMenu();
+                isOpenMenu = true;
+            }
+            else if (isOpenMenu == true)
+            {
+                CloseMenu();
+                isOpenMenu = false;
+            }
+        }
+    }
+
+    public void CloseMenu()
+    {
+        shopMenuUI.SetActive(false);
+        Time.timeScale = 1f;
+        GameIsPaused = false;
+    }
+
+    public void OpenMenu()
+    {
+        shopMenuUI.SetActive(true);
+        Time.timeScale = 0f;
+        GameIsPaused = true;
+    }
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+/// <summary>
+/// Beam damage is read once when a beam spawns; the static is shared by all beams.
+/// </summary>
+public class TowerLaserBeam : MonoBehaviour
+{
+    public static int LaserDamage;
+    // Start is called before the first frame update
+    void Start()
+    {
+        LaserDamage = TowerShop.energyAtk + ETowerShop.energyAtk;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+
+    private void OnTriggerEnter(Collider collision)
+    {
+        TowerEnemy laserBeamAtk = collision.gameObject.GetComponent<TowerEnemy>();
+
+        if(laserBeamAtk != null)
+        {
+            laserBeamAtk.TakeDamage(LaserDamage);
+        }
+    }
+}

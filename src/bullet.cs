@@ -1,0 +1,71 @@
+using UnityEngine;
+
+/// <summary>
+/// Player projectile moving by a fixed local velocity each frame and damaging any enemy type it
+/// enters.
+/// </summary>
+public class bullet : MonoBehaviour
+{
+    /// <summary>
+    /// Shared by every bullet, so an upgrade raising it speeds up all player shots at once,
+    /// including ones already flying.
+    /// </summary>
+    public static float zs = 15;
+    public float speed = 15;
+    public float xs;
+    public float ys;
+    public float hp = 1;
+    public int atk=10;
+    void Start()
+    {
+        // Resets the shared forward speed on each spawn, so upgrades added to zs last only until
+        // the next bullet starts.
+        zs = 15;
+        // Removes the bullet after 7 seconds even if it never hits anything.
+        Destroy(this.gameObject, 7);
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        transform.Translate(xs* Time.deltaTime, ys * Time.deltaTime, zs * Time.deltaTime);
+    }
+    /// <summary>
+    /// Called by an enemy on contact; with hp 1 a single touch of 1 destroys it.
+    /// </summary>
+    public void touch(int hit)
+    {
+        hp -= hit;
+        if (hp <= 0)
+        {
+            hp = 0;
+            Destroy(gameObject);
+            DontDestroyOnLoad(gameObject);
+        }
+    }
+    void OnTriggerEnter(Collider collision)
+    {
+        GameObject other = collision.gameObject;
+        EnemyAiMove s = other.GetComponent<EnemyAiMove>();
+        if (s != null) {
+            s.TakeDamage(atk);
+        }
+        Boss s2 = other.GetComponent<Boss>();
+        if (s2 != null)
+        {
+            s2.TakeDamage(atk);
+        }
+        boss2 s3 = other.GetComponent<boss2>();
+        if (s3 != null)
+        {
+            s3.TakeDamage(atk);
+        }
+        EnemyFighterAi s4 = other.GetComponent<EnemyFighterAi>();
+        if (s4 != null)
+        {
+            s4.TakeDamage(atk);
+        }
+
+    }
+
+}
