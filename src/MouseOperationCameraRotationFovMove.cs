@@ -47,7 +47,7 @@ public class MouseOperationCameraRotationFovMove : MonoBehaviour {
     void LateUpdate ()
     {
 
-        if (PauseMenu.GameIsPaused == false)
+        if (AAPause.GameIsPaused == false)
         {
             CameraRotate();
         }
