@@ -146,7 +146,7 @@ namespace UnityEngine
         {
             angle %= 360f;
             if (angle < 0f) angle += 360f;
-            return angle >= 359.9995f ? 0f : angle;
+            return angle >= 359.9995f || angle == 0f ? 0f : angle;
         }
 
         public static Quaternion Inverse(Quaternion q)
