@@ -12,12 +12,12 @@ public class TestBeetle2 : MonoBehaviour
     {
         // Throws in Start if no object carries this tag.
         player = GameObject.FindGameObjectWithTag("BeetleCar").transform;
+        anim = GetComponent<Animator>();
     }
 
     // Update is called once per frame
     void Update()
     {
-        // anim is never assigned in the code shown.
         anim.SetBool("Go", true);
 
         if (Vector3.Distance(player.position, this.transform.position) < 5000)
