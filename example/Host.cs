@@ -23,6 +23,7 @@ public static class Host
         World.Register("main", Scenes.Main);
         World.Register("MiniGameMenu", Scenes.MiniGameMenu);
         World.Register("DropBall", Scenes.DropBall);
+        World.Register("Extras", Scenes.Extras);
     }
 
     public static void Start(string scene)
