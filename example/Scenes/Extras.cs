@@ -52,5 +52,4 @@ public static partial class Scenes
             script.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(script, value);
         }
     }
-
 }
