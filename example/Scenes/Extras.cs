@@ -11,16 +11,12 @@ public static partial class Scenes
     /// </summary>
     public static void Extras()
     {
-        // The craft reads its lights in Awake, so it is made as a prefab, wired, and copied into the
-        // scene, as a scene load gives Awake the fields the Inspector set.
         GameObject craft = Build.Obj("Player");
         Light[] lights = {
             Build.Obj("Player.engineLights", new Vector3(-1, 0, -2), null, craft).AddComponent<Light>(),
             Build.Obj("Player.engineLights", new Vector3(1, 0, -2), null, craft).AddComponent<Light>() };
-        Build.Prefab(craft);
         craft.AddComponent<Rigidbody>().useGravity = false;
         Wire(craft.AddComponent<Player>(), "engineLights", lights);
-        Object.Instantiate(craft, Vector3.zero, Quaternion.identity).name = "Player";
 
         TestBeete beete = Build.Script<TestBeete>(new Vector3(20, 0, 0));
         beete.anim = beete.gameObject.AddComponent<Animator>();

@@ -7,6 +7,7 @@ public static partial class Scenes
     public static void Main()
     {
         Build.Fill(Build.Script<MainMenu>());
+        Build.Script<BackToMainMenu>();
     }
 
     /// <summary>The mini-game menu: its panels, tutorial pages and story pages start hidden.</summary>

@@ -66,7 +66,7 @@ namespace UnityEngine
                     && (f.IsPublic || f.IsDefined(typeof(SerializeField), false)))
                     f.SetValue(c, Array.CreateInstance(f.FieldType.GetElementType(), 0));
             components.Add(c);
-            if (!isPrefab) World.Send(c, "Awake");
+            if (!isPrefab && !World.building) World.Send(c, "Awake");
             return c;
         }
 
