@@ -34,9 +34,6 @@ public class PlayerCon : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // This runs every frame, so MaxHp follows the current hp and the health bar always looks
-        // full while hp is above zero.
-        MaxHp = hp;
         seehp = hp;
         if (dead == false)
         {
