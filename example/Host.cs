@@ -24,6 +24,7 @@ public static class Host
         World.Register("MiniGameMenu", Scenes.MiniGameMenu);
         World.Register("DropBall", Scenes.DropBall);
         World.Register("Extras", Scenes.Extras);
+        World.Register("AA", Scenes.AA);
     }
 
     public static void Start(string scene)
