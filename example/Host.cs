@@ -169,6 +169,7 @@ public static class Host
                 if (c is Slider) s.Append(string.Format(CultureInfo.InvariantCulture, " | slider: {0:0.##} / {1:0.##}", ((Slider)c).value, ((Slider)c).maxValue));
                 if (c is Light) s.Append(string.Format(CultureInfo.InvariantCulture, " | light: {0:0.##}", ((Light)c).intensity));
                 if (c is Animator && ((Animator)c).CurrentState != "") s.Append(" | playing: " + ((Animator)c).CurrentState);
+                if (c is Animator && ((Animator)c).BoolsOn != "") s.Append(" | set: " + ((Animator)c).BoolsOn);
             }
             s.AppendLine();
         }

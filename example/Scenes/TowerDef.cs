@@ -11,6 +11,9 @@ public static partial class Scenes
     /// </summary>
     public static void TowerDef()
     {
+        // The banks and the wave clock come first, so the HUD shows their values of the same frame.
+        Build.Script<TowerBank>();
+        Build.Script<TowerWave>();
         PlayerTower tower = Build.Script<PlayerTower>(Vector3.zero, "Player");
         Build.Body(tower.gameObject, 3f);
         tower.cam1 = Build.Obj("PlayerTower.cam1", new Vector3(0, 40, -20), null, tower.gameObject);
@@ -21,9 +24,6 @@ public static partial class Scenes
         tower.fellScene = Build.Obj("PlayerTower.fellScene");
         tower.fellScene.SetActive(false);
         tower.losetxt = Build.Label("PlayerTower.losetxt", "", tower.fellScene);
-
-        Build.Script<TowerBank>();
-        Build.Script<TowerWave>();
 
         // The main gun on the tower, facing the middle spawner; its bullets burst only once unlocked.
         TowerGun gun = Build.Script<TowerGun>(new Vector3(0, 1, 0), null, tower.gameObject);

@@ -50,6 +50,17 @@ namespace UnityEngine
         /// <summary>The state now playing, for the host's display.</summary>
         public string CurrentState { get { return state; } }
 
+        /// <summary>The bools now set true (what a controller's transitions would play), for the host's display.</summary>
+        public string BoolsOn
+        {
+            get
+            {
+                List<string> on = new List<string>();
+                foreach (KeyValuePair<string, bool> b in bools) if (b.Value) on.Add(b.Key);
+                return string.Join(" ", on);
+            }
+        }
+
         internal void Advance(float dt)
         {
             float before = stateTime;
