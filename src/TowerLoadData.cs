@@ -18,8 +18,7 @@ public class TowerLoadData : MonoBehaviour
     /// <summary>
     /// Copies saved tower-defense progress from PlayerPrefs into static fields. A key that was
     /// never saved reads as 0, so a first run loads zeros everywhere, PlayerTower.MaxHp included.
-    /// Each key string must match its save-side key exactly. For example, this one reads
-    /// canShootElectromagneticGuns, with the plural ending.
+    /// Each key string must match its save-side key exactly.
     /// </summary>
     public void LoadData()
     {
@@ -29,7 +28,7 @@ public class TowerLoadData : MonoBehaviour
         ETowerShop.canFlyBomber = PlayerPrefs.GetInt("canFlyBomber");
         ETowerShop.canGoEnergy = PlayerPrefs.GetInt("canGoEnergy");
         ETowerShop.canFlyMissiles = PlayerPrefs.GetInt("canFlyMissiles");
-        ETowerShop.canShootElectromagneticGun = PlayerPrefs.GetInt("canShootElectromagneticGuns");
+        ETowerShop.canShootElectromagneticGun = PlayerPrefs.GetInt("canShootElectromagneticGun");
         ETowerShop.canGoRobot = PlayerPrefs.GetInt("canGoRobot");
         ETowerShop.UnlockExplode = PlayerPrefs.GetInt("UnlockExplode");
         ETowerShop.UnlockLaser = PlayerPrefs.GetInt("UnlockLaser");
