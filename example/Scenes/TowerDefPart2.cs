@@ -193,7 +193,7 @@ public static partial class Scenes
         if (spider)
         {
             SpiderBullet shot = Build.Script<SpiderBullet>();
-            Build.Body(shot.gameObject, 0.5f);
+            Build.Body(shot.gameObject, 1f);
             go.AddComponent<SpiderShoot>().spiderbullet = Build.Prefab(shot.gameObject);
             e.anim.Play("Attack");
             e.anim.AddEvent("Attack", 2f, boss =>
