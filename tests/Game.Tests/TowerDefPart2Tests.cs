@@ -41,6 +41,11 @@ public class TowerDefPart2Tests
             Assert.Equal("75 G  LV:2", label.text);
         Assert.Equal("75 G", shop.txt6.text);
         Assert.Equal(3000f, PlayerTower.hp);
+        // At full hp the refill is free and its price stays.
+        int full = TowerBank.Bank;
+        Play.Do("click TowerShop shieldHp");
+        Assert.Equal(full, TowerBank.Bank);
+        Assert.Equal(75, TowerShop.s6);
         Assert.Equal(new float[] { 16, 20, 3, 0.23f, 20, 9.2f, 0.98f, 25, 0.51f, 110, 0.3f, 2.48f, 2 }, new float[] { TowerShop.bulletSpe,
             TowerShop.bulletPow, TowerShop.bulletHp, TowerShop.gunSpd, TowerShop.she, TowerShop.spawnBombSpd, TowerShop.bombdrop, TowerShop.bombatk,
             TowerShop.bombgrow, TowerShop.energyAtk, TowerShop.shockTime, TowerShop.energySpd, TowerShop.energyRange });
