@@ -1,0 +1,322 @@
+using UnityEngine;
+using UnityEngine.AI;
+using UnityEngine.UI;
+using Xunit;
+
+public class TestSceneTests
+{
+    static string Label(string name)
+    {
+        return Play.Get<Text>(name).text;
+    }
+
+    static Vector3 Destination(string unit)
+    {
+        return Play.Get<NavMeshAgent>(unit).destination;
+    }
+
+    [Fact]
+    public void TheWarGameStartsWithItsLabelsAndOneSoldierASide()
+    {
+        Play.Start("MiniGameMenu");
+        Play.Do("click MGM WarGame");
+        Assert.Equal("TestScene", World.SceneName);
+        Assert.Equal("資源數:10", Label("NumOfResource"));
+        Assert.Equal("農民數:1", Label("FarmerNum"));
+        Assert.Equal("主城耐久:3000", Label("HomeHp"));
+        Assert.Equal("城墻耐久:0", Label("WallHp"));
+        Assert.Equal(1f, Soldier.x);
+        Assert.Equal(1, EHome.soldier);
+        Assert.Equal(1, Play.Count("SoldierMove"));
+        Assert.Equal(1, Play.Count("ESoldier"));
+        Assert.NotNull(Play.Find("Make.wallUI"));
+        Assert.Null(Play.Find("Make.bwallui"));
+    }
+
+    [Theory]
+    [InlineData("Make MakeS", 1, 1, 0, "SoldierMove(Clone)", 1, "資源數:")]
+    [InlineData("Make MakeG", 3, 2, 0, "Guard(Clone)", 1, "資源數:")]
+    [InlineData("Make MakeMS", 5, 5, 0, "SoldierMove(Clone)", 5, "資源數:")]
+    [InlineData("Make MakeF", 1, 0, 1, "Farmer(Clone)", 1, "資源數:")]
+    [InlineData("Make MakeE", 20, 10, 0, "SoldierMove(Clone)", 1, "資源數:")]
+    [InlineData("Make MakeK", 5, 3, 0, "SoldierMove(Clone)", 1, "資源數:")]
+    [InlineData("MakeFarmer MakeF", 1, 0, 1, "Farmer(Clone)", 1, "Resource:")]
+    [InlineData("MakeGuard MakeS", 3, 1, 0, "Guard(Clone)", 1, "Resource:")]
+    [InlineData("MakeMore MakemS", 5, 5, 0, "SoldierMove(Clone)", 5, "Resource:")]
+    public void RecruitsCostAndCountAndSpawnAtTheFivePoints(string button, int cost, int soldiers, int farmers, string unit, int units, string label)
+    {
+        Play.Start("TestScene");
+        Resoure.x = 30;
+        Play.Do("click " + button);
+        Assert.Equal(30 - cost, Resoure.x);
+        Assert.Equal(label + (30 - cost), Label("NumOfResource"));
+        Assert.Equal(1 + soldiers, Soldier.x);
+        Assert.Equal(1 + farmers, FarmerNum.x);
+        Assert.Equal(units, Play.Count(unit));
+        foreach (GameObject go in World.Objects)
+        {
+            if (go.name != unit) continue;
+            Vector3 p = go.transform.position;
+            Assert.InRange(p.x, -34.1f, -33.9f);
+            Assert.Contains((float)System.Math.Round(p.z), new float[] { -8, -4, 0, 4, 8 });
+        }
+    }
+
+    [Theory]
+    [InlineData("Make MakeS", 0, 1)]
+    [InlineData("Make MakeG", 2, 3)]
+    [InlineData("Make MakeK", 4, 5)]
+    [InlineData("MakeGuard MakeS", 2, 3)]
+    [InlineData("Make MakeMS", 4, 4)]
+    [InlineData("Make MakeF", 0, 0)]
+    [InlineData("Make MakeE", 19, 19)]
+    [InlineData("MakeFarmer MakeF", 0, 0)]
+    [InlineData("MakeMore MakemS", 4, 4)]
+    public void APressTooPoorToRecruitGivesOneOrNothing(string button, int before, int after)
+    {
+        Play.Start("TestScene");
+        Resoure.x = before;
+        Play.Do("click " + button);
+        Assert.Equal(after, Resoure.x);
+        Assert.Equal(1f, Soldier.x);
+        Assert.Equal(1f, FarmerNum.x);
+        Assert.Equal(1, Play.Count("SoldierMove"));
+        Assert.Equal(0, Play.Count("SoldierMove(Clone)") + Play.Count("Guard(Clone)") + Play.Count("Farmer(Clone)"));
+    }
+
+    [Fact]
+    public void RepairAddsFifteenHundredForTwentyWhenAboveTwenty()
+    {
+        Play.Start("TestScene");
+        Resoure.x = 20;
+        Play.Do("click Make repair");
+        Assert.Equal(3000f, HomeHp.x);
+        Resoure.x = 21;
+        Play.Do("click Make repair");
+        Assert.Equal(4500f, HomeHp.x);
+        Assert.Equal("主城耐久:4500", Label("HomeHp"));
+        Assert.Equal(1f, Resoure.x);
+    }
+
+    [Fact]
+    public void TheWallIsBuiltThenStrengthenedAndFallsUnderBlows()
+    {
+        Play.Start("TestScene");
+        Resoure.x = 20;
+        Play.Do("click Make wall");
+        Assert.Equal(0, Play.Count("Wall(Clone)"));
+        Resoure.x = 45;
+        Play.Do("click Make wall");
+        Assert.Equal(1, Play.Count("Wall(Clone)"));
+        Assert.Equal("城墻耐久:1000", Label("WallHp"));
+        Assert.Null(Play.Find("Make.wallUI"));
+        Assert.NotNull(Play.Find("Make.bwallui"));
+        Play.Do("click Make wall");
+        Assert.Equal(1500f, Wall.hp);
+        Assert.Equal("城墻耐久:1500", Label("WallHp"));
+        Assert.Equal(5f, Resoure.x);
+        Assert.Equal(1, Play.Count("Wall(Clone)"));
+
+        // The AI's soldier charges the Home through the wall, which hits back.
+        ESoldier.move = true;
+        for (int i = 0; i < 60 && Wall.hp == 1500f; i++) Play.Do("wait 1");
+        Assert.Equal(1490f, Wall.hp);
+        Assert.Equal("城墻耐久:1490", Label("WallHp"));
+        Assert.True(Play.Get<ESoldier>("ESoldier").hp <= 250f);
+        Wall.hp = 10;
+        for (int i = 0; i < 60 && Make.havewall; i++) Play.Do("wait 1");
+        Assert.Equal(0, Play.Count("Wall(Clone)"));
+        Assert.Equal("城墻耐久:0", Label("WallHp"));
+        Assert.NotNull(Play.Find("Make.wallUI"));
+        Assert.Null(Play.Find("Make.bwallui"));
+    }
+
+    [Fact]
+    public void FarmersReachTheMineAndEachAddsOneEveryFiveSeconds()
+    {
+        Play.Start("TestScene");
+        Play.Do("click Make MakeF", "click MakeFarmer MakeF", "wait 8");
+        foreach (GameObject go in World.Objects)
+            if (go.name == "Farmer(Clone)") Assert.Equal(Play.Find("Mine").transform.position, go.transform.position);
+        float before = Resoure.x;
+        Play.Do("wait 5");
+        Assert.Equal(before + 2, Resoure.x);
+        Assert.Equal("資源數:" + Resoure.x, Label("NumOfResource"));
+    }
+
+    [Fact]
+    public void OrdersSendTheSoldiersAtTheEnemyItsBaseHomeOrTheRallyPoint()
+    {
+        Play.Start("TestScene");
+        Vector3 enemy = Play.Find("ESoldier").transform.position;
+        Vector3 eHome = Play.Find("EHome").transform.position;
+        Vector3 home = Play.Find("Home").transform.position;
+        Vector3 rally = Play.Find("gatherpo").transform.position;
+        Play.Do("key S");
+        Assert.Equal(enemy, Destination("SoldierMove"));
+        Play.Do("key D");
+        Assert.Equal(eHome, Destination("SoldierMove"));
+        Play.Do("key A");
+        Assert.Equal(rally, Destination("SoldierMove"));
+        Play.Do("click MoveButton getE");
+        Assert.Equal(enemy, Destination("SoldierMove"));
+        Play.Do("click MoveButton getEH");
+        Assert.Equal(eHome, Destination("SoldierMove"));
+        Play.Do("click MoveButton goH", "wait 10");
+        Assert.Equal(home, Play.Find("SoldierMove").transform.position);
+        Play.Do("click MoveButton goB");
+        Assert.Equal(rally, Destination("SoldierMove"));
+    }
+
+    [Fact]
+    public void SoldiersAndTheirEnemiesTradeBlowsOnContact()
+    {
+        Play.Start("TestScene");
+        Play.Do("key S", "wait 14");
+        SoldierMove soldier = Play.Get<SoldierMove>("SoldierMove");
+        Assert.Equal(290f, Play.Get<ESoldier>("ESoldier").hp);
+        int hurt = 0;
+        foreach (GameObject go in World.Objects)
+        {
+            if (go.GetComponent<ESoldier>() != null && go.GetComponent<ESoldier>().hp < 300f) hurt++;
+            if (go.GetComponent<EGuard>() != null && go.GetComponent<EGuard>().hp < 120f) hurt++;
+        }
+        Assert.Equal(300f - 10 * hurt, soldier.hp);
+        float hp = soldier.hp;
+        Play.Do("key D", "wait 6");
+        Assert.Equal(2990f, EHome.hp);
+        Assert.True(soldier.hp <= hp - 50f);
+    }
+
+    [Fact]
+    public void DeadUnitsLeaveAndLowerTheCountsNeverBelowZero()
+    {
+        Play.Start("TestScene", 3);
+        Play.Get<ESoldier>("ESoldier").hp = 10;
+        Play.Get<SoldierMove>("SoldierMove").hp = 10;
+        Soldier.x = 0;
+        Play.Do("key S", "wait 14");
+        Assert.Null(Play.Find("ESoldier"));
+        Assert.Null(Play.Find("SoldierMove"));
+        Assert.Equal(0f, Soldier.x);
+        Assert.Equal("士兵數:0", Label("Soldier"));
+    }
+
+    [Fact]
+    public void RoadblocksStandInWhileAnArmyHasNoSoldiers()
+    {
+        Play.Start("TestScene");
+        Play.Get<SoldierMove>("SoldierMove").hp = 10;
+        Play.Do("key S", "wait 14");
+        Assert.Equal(0f, Soldier.x);
+        Assert.True(Play.Count("FakeTarget(Clone)") >= 1);
+        Play.Do("click Make MakeS", "wait 0.1");
+        Assert.Equal(0, Play.Count("FakeTarget(Clone)"));
+        EHome.soldier = 0;
+        Play.Do("wait 0.1");
+        Assert.True(Play.Count("EFakeTarget(Clone)") >= 1);
+        EHome.soldier = 1;
+        Play.Do("wait 0.1");
+        Assert.Equal(0, Play.Count("EFakeTarget(Clone)"));
+    }
+
+    [Fact]
+    public void TheAiRecruitsFarmersEarnsByThemAndBuildsAndRepairsItsWall()
+    {
+        Play.Start("TestScene");
+        EHome ai = Play.Get<EHome>("EHome");
+        Play.Do("wait 9.5");
+        Assert.True(Play.Count("EFarmer(Clone)") >= 3);
+        int before = ai.EResoure;
+        Play.Do("wait 1");
+        Assert.Equal(before + 1 + Play.Count("EFarmer(Clone)"), ai.EResoure);
+        Assert.Equal(1, Play.Count("EWall(Clone)") + (EHome.havewall ? 0 : 1));
+        ai.EResoure = 100;
+        Play.Do("wait 2");
+        Assert.True(EHome.havewall);
+        Assert.Equal(1, Play.Count("EWall(Clone)"));
+        EWall.hp = 400;
+        Play.Do("wait 2");
+        Assert.Equal(900f, EWall.hp);
+        EHome.hp = 1000;
+        ai.EResoure = 100;
+        Play.Do("wait 30");
+        Assert.Equal(2500f, EHome.hp);
+        // mi starts at 1, so the cap of five leaves four farmers while the AI is rich.
+        Assert.Equal(4, Play.Count("EFarmer(Clone)"));
+    }
+
+    [Fact]
+    public void TheAiAttacksWithABigArmyOrWhenTimeRunsOut()
+    {
+        Play.Start("TestScene");
+        Vector3 rally = Play.Find("egatherPo").transform.position;
+        for (int i = 0; i < 200 && EHome.soldier < 50; i++)
+        {
+            Assert.False(ESoldier.move);
+            Assert.Equal(rally, Play.Find("ESoldier").transform.position);
+            Play.Do("wait 0.5");
+        }
+        Play.Do("wait 4");
+        Assert.True(ESoldier.move);
+        Assert.NotEqual(rally, Play.Find("ESoldier").transform.position);
+
+        // With the army kept small, the attack comes when time (120 s) runs out.
+        Play.Start("TestScene");
+        for (int i = 0; i < 119; i++)
+        {
+            EHome.soldier = 1;
+            Play.Do("wait 1");
+        }
+        Assert.False(ESoldier.move);
+        Play.Do("wait 1.1");
+        Assert.True(ESoldier.move);
+    }
+
+    [Fact]
+    public void DestroyingTheAiBaseWinsAndLosingTheHomeLoses()
+    {
+        Play.Start("TestScene");
+        EHome.hp = 10;
+        Play.Do("click MoveButton getEH", "wait 20");
+        Assert.Null(Play.Find("EHome"));
+        Assert.NotNull(Play.Find("EHome.WinMenuUI"));
+        Assert.Equal(0f, Time.timeScale);
+        Play.Start("TestScene");
+        HomeHp.x = 100;
+        for (int i = 0; i < 200 && Play.Find("Home") != null; i++) Play.Do("wait 1");
+        Assert.Null(Play.Find("Home"));
+        Assert.Equal("主城耐久:0", Label("HomeHp"));
+        Assert.NotNull(Play.Find("Home.LoseMenuUI"));
+        Assert.Equal(0f, Time.timeScale);
+    }
+
+    [Fact]
+    public void TheFinalBlastHidesTheUiWipesAllHpAndReachesThinkForADraw()
+    {
+        // Ten farmers pay for the repairs that hold the Home until the blast.
+        Play.Start("TestScene");
+        for (int i = 0; i < 10; i++) Play.Do("click Make MakeF");
+        for (int i = 0; i < 30; i++) Play.Do("wait 9.9", "click Make repair");
+        Assert.NotNull(Play.Find("Canvas"));
+        Play.Do("wait 10");
+        Assert.Null(Play.Find("Canvas"));
+        Assert.Equal(0, Play.Count("AllHp"));
+        Assert.NotNull(Play.Find("Think.DrawMenuUI"));
+        Assert.Equal(0f, Time.timeScale);
+    }
+
+    [Fact]
+    public void CameraButtonsMoveOneStepAndTheSunTurns()
+    {
+        Play.Start("TestScene");
+        Transform cam = Play.Find("MoveCamera").transform;
+        Play.Do("click MoveCamera MoveUp", "click MoveCamera MoveLeft");
+        Assert.Equal(new Vector3(-10, 40, -30), cam.position);
+        Play.Do("click MoveCamera MoveRight", "click MoveCamera MoveDwon");
+        Assert.Equal(new Vector3(0, 30, -30), cam.position);
+        float before = Play.Find("Sun").transform.eulerAngles.x;
+        Play.Do("wait 1");
+        Assert.Equal(before + 10f, Play.Find("Sun").transform.eulerAngles.x, 1);
+    }
+}
