@@ -294,13 +294,15 @@ public class TestSceneTests
     [Fact]
     public void TheFinalBlastHidesTheUiWipesAllHpAndReachesThinkForADraw()
     {
-        // Ten farmers pay for the repairs that hold the Home until the blast.
+        // A Home that holds out against the AI's attacks until the blast.
         Play.Start("TestScene");
-        for (int i = 0; i < 10; i++) Play.Do("click Make MakeF");
-        for (int i = 0; i < 30; i++) Play.Do("wait 9.9", "click Make repair");
+        HomeHp.x = 100000;
+        Play.Do("wait 299");
         Assert.NotNull(Play.Find("Canvas"));
+        Assert.Equal(2, Play.Count("AllHp"));
         Play.Do("wait 10");
         Assert.Null(Play.Find("Canvas"));
+        Assert.True(Play.Find("EndCube(Clone)").transform.localScale.x > 20f);
         Assert.Equal(0, Play.Count("AllHp"));
         Assert.NotNull(Play.Find("Think.DrawMenuUI"));
         Assert.Equal(0f, Time.timeScale);
