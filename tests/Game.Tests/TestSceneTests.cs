@@ -191,15 +191,28 @@ public class TestSceneTests
     [Fact]
     public void DeadUnitsLeaveAndLowerTheCountsNeverBelowZero()
     {
-        Play.Start("TestScene", 3);
+        Play.Start("TestScene");
         Play.Get<ESoldier>("ESoldier").hp = 10;
         Play.Get<SoldierMove>("SoldierMove").hp = 10;
-        Soldier.x = 0;
-        Play.Do("key S", "wait 14");
-        Assert.Null(Play.Find("ESoldier"));
+        Play.Do("key S");
+        int aiArmy = EHome.soldier;
+        for (int i = 0; i < 1000 && Play.Find("ESoldier") != null; i++)
+        {
+            aiArmy = EHome.soldier;
+            Play.Do("wait 0.02");
+        }
+        Assert.Equal(aiArmy - 1, EHome.soldier);
         Assert.Null(Play.Find("SoldierMove"));
         Assert.Equal(0f, Soldier.x);
         Assert.Equal("士兵數:0", Label("Soldier"));
+
+        // A soldier that dies while the count is already 0 leaves it at 0.
+        Play.Do("click Make MakeS");
+        Soldier.x = 0;
+        Play.Get<SoldierMove>("SoldierMove(Clone)").hp = 10;
+        Play.Do("key S", "wait 20");
+        Assert.Null(Play.Find("SoldierMove(Clone)"));
+        Assert.Equal(0f, Soldier.x);
     }
 
     [Fact]
