@@ -26,6 +26,7 @@ public static class Host
         World.Register("Extras", Scenes.Extras);
         World.Register("AA", Scenes.AA);
         World.Register("TowerDef", Scenes.TowerDef);
+        World.Register("TestScene", Scenes.TestScene);
     }
 
     public static void Start(string scene)
