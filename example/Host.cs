@@ -22,6 +22,7 @@ public static class Host
         World.SceneMissing = name => Console.WriteLine("scene " + name + " isn't built yet");
         World.Register("main", Scenes.Main);
         World.Register("MiniGameMenu", Scenes.MiniGameMenu);
+        World.Register("fighter", Scenes.Fighter);
     }
 
     public static void Start(string scene)
