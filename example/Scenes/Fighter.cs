@@ -24,7 +24,7 @@ public static partial class Scenes
         chaseShot.AddComponent<NavMeshAgent>().speed = 20f;
         GameObject enemyShot = FiPrefab<enemyBullet>("enemyBullet", 0.3f);
         enemyShot.GetComponent<enemyBullet>().zs = 10;
-        GameObject bomb = FiPrefab<Bomb>("Bomb", 15f);
+        GameObject bomb = FiPrefab<Bomb>("Bomb", 20f);
         GameObject portal = FiPrefab<Portal>("Portal", 2f);
 
         // The ship, its three guns, the two escorts with their homing guns.
