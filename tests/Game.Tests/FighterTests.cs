@@ -163,4 +163,117 @@ public class FighterTests
         Assert.Equal(new[] { 2, 0, 0, 1 }, NextWave(stage3));
         Assert.NotNull(Play.Find("Spawn.bossName3"));
     }
+
+    [Fact]
+    public void PatrolEnemiesFollowTheirWaypointsShootAndBurstIntoAPickup()
+    {
+        Play.Start("fighter", 14);
+        Play.Do("key Q", "wait 1.6");
+        Assert.Equal(3, All("enemyBullet(Clone)").Count);
+        Play.Do("wait 1.5");
+        Assert.Equal(6, All("enemyBullet(Clone)").Count);
+        EnemyAiMove ufo = Play.Get<EnemyAiMove>("ufo(Clone)");
+        Assert.Equal(1, ufo.move);
+        Assert.Equal(Play.Find("po1").transform.position, ufo.GetComponent<UnityEngine.AI.NavMeshAgent>().destination);
+        Play.Do("wait 2");
+        EnemyAiMove lucky = Play.Get<EnemyAiMove>("ufo5(Clone)");
+        Assert.Equal(1, lucky.move);
+        lucky.hp = 100;
+        Random.InitState(3);
+        Play.Do("key K", "wait 0.02");
+        Assert.Empty(All("ufo5(Clone)"));
+        Vector3 at = Play.Find("explode(Clone)").transform.position;
+        Assert.InRange(at.x, -9f, -8f);
+        Assert.Equal(at, Play.Find("hpItem(Clone)").transform.position);
+    }
+
+    [Fact]
+    public void EnemiesDropAlwaysWithLuckOneAndOnTheOneInTwentyRollWithLuckZero()
+    {
+        int[] seeds = { 3, 103, 4 };
+        string[] drops = { null, "upItem(Clone)", "upItem(Clone)" };
+        for (int i = 0; i < 3; i++)
+        {
+            Play.Start("fighter");
+            EnemyAiMove ufo = Play.Get<EnemyAiMove>("ufo(Clone)");
+            ufo.luck = i == 2 ? 1 : 0;
+            Random.InitState(seeds[i]);
+            ufo.TakeDamage(300);
+            Play.Do("wait 0.02");
+            Assert.Single(All("explode(Clone)"));
+            Assert.Equal(drops[i] == null ? 0 : 1, All("hpItem(Clone)").Count + All("upItem(Clone)").Count);
+            if (drops[i] != null) Assert.NotNull(Play.Find(drops[i]));
+        }
+    }
+
+    [Fact]
+    public void ChasersRamTheShipForTenEachTimeAndAlwaysDropAPickup()
+    {
+        Play.Start("fighter");
+        boss2.lv1 = true;
+        Spawn.level = 1;
+        Play.Do("key Q", "hold W", "wait 1.18", "release W", "wait 9.5");
+        Assert.Equal(4, All("EF(Clone)").Count);
+        Assert.Equal(2960f, fighter.hp);
+        foreach (GameObject ef in All("EF(Clone)")) Assert.Equal(Ship.transform.position, ef.transform.position);
+        Play.Do("key K", "wait 0.1");
+        Assert.Empty(All("EF(Clone)"));
+        Assert.Equal(4, All("explode(Clone)").Count);
+        Assert.Equal(2960f + 2 * 1500f, fighter.hp);
+        Assert.Equal(0.5f - 2 * 0.05f, fighterGun.currentTime, 4);
+    }
+
+    [Fact]
+    public void PickupsHealAndShortenTheGunIntervalThenRaiseTheUpgradeLevel()
+    {
+        Play.Start("fighter");
+        EnemyAiMove drops = Waves.ufo.GetComponent<EnemyAiMove>();
+        Put(drops.hpItem, 0, -8);
+        Play.Do("wait 0.02");
+        Assert.Equal("船隻耐久： 4500", Label("HPUi"));
+        Assert.Empty(All("hpItem(Clone)"));
+        for (int i = 1; i <= 8; i++)
+        {
+            Put(drops.upItem, 0, -8);
+            Play.Do("wait 0.02");
+            Assert.Equal(0.5f - 0.05f * i, fighterGun.currentTime, 4);
+            Assert.Equal(i < 8 ? 0 : 1, fighter.newgun);
+        }
+        Put(drops.upItem, 0, -8);
+        Play.Do("wait 0.02");
+        Assert.Equal(0.1f, fighterGun.currentTime);
+        Assert.Equal(2, fighter.newgun);
+    }
+
+    [Fact]
+    public void HealingStopsAtTenThousand()
+    {
+        Play.Start("fighter");
+        fighter.hp = 9000;
+        Put(Waves.ufo.GetComponent<EnemyAiMove>().hpItem, 0, -8);
+        Play.Do("wait 0.02");
+        Assert.Equal(10000f, fighter.hp);
+    }
+
+    [Fact]
+    public void UpgradeLevelsUnlockTheSecondAndThirdGunThenTheEscortsWhoseShotsSeekEnemies()
+    {
+        Play.Start("fighter");
+        Play.Do("wait 1");
+        for (int level = 1; level <= 5; level++)
+        {
+            fighter.newgun = level;
+            Play.Do("wait 0.6");
+            HashSet<float> firing = new HashSet<float>();
+            foreach (GameObject shot in All("bullet(Clone)")) firing.Add(shot.transform.position.x);
+            Assert.Equal(level < 2 ? 1 : level < 3 ? 2 : 3, firing.Count);
+            Assert.Equal(level >= 4, Play.Find("fighter1") != null);
+            Assert.Equal(level >= 5, Play.Find("fighter2") != null);
+        }
+        Play.Do("wait 1.1");
+        Assert.NotEmpty(All("Chasebullet(Clone)"));
+        GameObject target = GameObject.FindGameObjectWithTag("EnemyU");
+        foreach (GameObject shot in All("Chasebullet(Clone)"))
+            Assert.Equal(target.transform.position, shot.GetComponent<UnityEngine.AI.NavMeshAgent>().destination);
+    }
 }
