@@ -7,7 +7,8 @@ public static partial class Scenes
     /// <summary>
     /// The space fighter: the ship below the field facing +z with its guns and hidden escorts, the
     /// nine lanes above the field facing the ship, the patrol waypoints, the air wall around the field,
-    /// the labels, the boss bar, and the prefabs that Spawn and the guns copy.
+    /// the labels, the boss bar, and the prefabs that Spawn and the guns copy. The lose menu and the
+    /// win panel, which stop time, each hold the button back to the main menu.
     /// </summary>
     public static void Fighter()
     {
@@ -38,6 +39,7 @@ public static partial class Scenes
         ship.fighter2 = FiEscort("fighter2", new Vector3(3, 0, -9), 3, ship.gameObject, chaseShot);
         ship.boom = bomb;
         Build.Fill(ship);
+        Build.Script<BackToMainMenu>(default(Vector3), null, ship.losemenu);
 
         // The labels the UI scripts find by name.
         Build.Label("HPUi");
@@ -66,6 +68,7 @@ public static partial class Scenes
         spawn.bossui = bar.gameObject;
         spawn.setlevel = 0;
         Build.Fill(spawn);
+        Build.Script<BackToMainMenu>(default(Vector3), null, spawn.win);
 
         // Patrol route: across the top, down the right, back across, then out below the field.
         Vector3[] route = { new Vector3(-15, 0, 8), new Vector3(15, 0, 8), new Vector3(15, 0, 0), new Vector3(-15, 0, 0), new Vector3(0, 0, -18) };

@@ -276,4 +276,106 @@ public class FighterTests
         foreach (GameObject shot in All("Chasebullet(Clone)"))
             Assert.Equal(target.transform.position, shot.GetComponent<UnityEngine.AI.NavMeshAgent>().destination);
     }
+
+    [Fact]
+    public void AStageBossShowsItsBarAndItsDeathGivesHpBombsAndTheNextLevel()
+    {
+        Play.Start("fighter");
+        Waves.makeboss = 2;
+        Spawn.move = 14;
+        Play.Do("wait 6.1");
+        Slider bar = Play.Get<Slider>("BossUi");
+        Assert.Equal(300f, bar.maxValue);
+        Assert.NotNull(Play.Find("Spawn.bossName"));
+        Play.Do("wait 8");
+        Assert.InRange(bar.value, 10f, 290f);
+        Play.Do("wait 12");
+        Assert.Empty(All("boss(Clone)"));
+        Assert.Equal(4500f, fighter.hp);
+        Assert.Equal(4, fighter.boomnum);
+        Assert.Equal(1, Spawn.level);
+        Assert.True(boss2.lv1);
+    }
+
+    [Fact]
+    public void EachBossDeathSetsTheNextLevelAndOnlyStageBossesReward()
+    {
+        Play.Start("fighter");
+        GameObject[] bosses = { Waves.boss, Waves.bosS2, Waves.boss3 };
+        int[] levels = { 1, 2, 0 };
+        for (int i = 0; i < 3; i++)
+        {
+            GameObject boss = Put(bosses[i], 0, 10);
+            Play.Do("wait 0.02");
+            boss.GetComponent<boss2>().TakeDamage(300);
+            Play.Do("wait 0.02");
+            Assert.Equal(levels[i], Spawn.level);
+            Assert.Equal(new[] { true, i > 0, i > 1 }, new[] { boss2.lv1, boss2.lv2, boss2.lv3 });
+        }
+        Assert.True(Spawn.isWin);
+        Assert.Equal(6000f, fighter.hp);
+        Assert.Equal(6, fighter.boomnum);
+    }
+
+    [Fact]
+    public void TheFinalBossLeavesAPortalThatWinsTheGame()
+    {
+        Play.Start("fighter");
+        boss2.lv1 = boss2.lv2 = true;
+        Spawn.level = 2;
+        Spawn.move = 15;
+        Waves.makeboss = 11;
+        Play.Do("wait 6.1");
+        Assert.NotNull(Play.Find("Spawn.bossName3"));
+        Play.Do("wait 20");
+        Assert.Empty(All("boss3(Clone)"));
+        Assert.Null(Play.Find("BossUi"));
+        Assert.Equal(new Vector3(0, 0, 10), Play.Find("Portal(Clone)").transform.position);
+        Play.Do("hold W", "wait 2");
+        Assert.True(Spawn.Win);
+        Assert.NotNull(Play.Find("Spawn.win"));
+        Assert.Equal(0f, Time.timeScale);
+    }
+
+    [Fact]
+    public void EnemyBulletsAndBeamsCostHpAndAtZeroTheLoseMenuStopsTime()
+    {
+        Play.Start("fighter");
+        boss2.lv1 = boss2.lv2 = true;
+        Spawn.level = 2;
+        Play.Do("key Q", "wait 6.1", "wait 1.5");
+        List<GameObject> burst = All("enemyBullet(Clone)").FindAll(b => Mathf.Abs(b.transform.position.x) < 0.01f);
+        Assert.Equal(3, burst.Count);
+        Play.Do("wait 1.2");
+        Assert.Equal("船隻耐久： 2970", Label("HPUi"));
+        Play.Do("hold D", "wait 0.14", "release D", "hold W", "wait 1.8", "release W");
+        float hp = fighter.hp;
+        Play.Do("wait 0.1");
+        Assert.Equal(hp - 50f, fighter.hp);
+        fighter.hp = 30;
+        Play.Do("wait 0.1");
+        Assert.Equal("船隻耐久： 0", Label("HPUi"));
+        Assert.Null(Play.Find("fighter"));
+        Assert.NotNull(Play.Find("fighter.losemenu"));
+        Assert.Equal(0f, Time.timeScale);
+        Play.Do("click BackToMainMenu BackToMain");
+        Assert.Equal("main", World.SceneName);
+    }
+
+    [Fact]
+    public void AnAlienKilledByBulletsGivesTheShipHpAndBombs()
+    {
+        Play.Start("fighter");
+        boss2.lv1 = boss2.lv2 = true;
+        Spawn.level = 2;
+        Play.Do("wait 6.1");
+        Waves.CancelInvoke();
+        Boss alien = Play.Get<Boss>("Alien(Clone)");
+        Play.Do("hold D", "wait 0.14", "release D", "wait 8");
+        Assert.InRange(alien.hp, 10f, 290f);
+        Play.Do("wait 12");
+        Assert.Empty(All("Alien(Clone)"));
+        Assert.Equal(4500f, fighter.hp);
+        Assert.Equal(4, fighter.boomnum);
+    }
 }
