@@ -272,9 +272,9 @@ public class FighterTests
         }
         Play.Do("wait 1.1");
         Assert.NotEmpty(All("Chasebullet(Clone)"));
-        GameObject target = GameObject.FindGameObjectWithTag("EnemyU");
+        GameObject enemy = GameObject.FindGameObjectWithTag("EnemyU");
         foreach (GameObject shot in All("Chasebullet(Clone)"))
-            Assert.Equal(target.transform.position, shot.GetComponent<UnityEngine.AI.NavMeshAgent>().destination);
+            Assert.Equal(enemy.transform.position, shot.GetComponent<UnityEngine.AI.NavMeshAgent>().destination);
     }
 
     [Fact]
@@ -343,7 +343,8 @@ public class FighterTests
         Play.Start("fighter");
         boss2.lv1 = boss2.lv2 = true;
         Spawn.level = 2;
-        Play.Do("key Q", "wait 6.1", "wait 1.5");
+        Play.Do("key Q", "wait 7.6");
+        // The alien above the ship fires one burst of three straight down, then cools down.
         List<GameObject> burst = All("enemyBullet(Clone)").FindAll(b => Mathf.Abs(b.transform.position.x) < 0.01f);
         Assert.Equal(3, burst.Count);
         Play.Do("wait 1.2");
