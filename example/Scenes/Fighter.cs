@@ -15,7 +15,7 @@ public static partial class Scenes
         Quaternion down = Quaternion.Euler(0, 180, 0);
 
         // Prefabs: explosion, pickups, bullets, bomb, portal.
-        GameObject explode = FiPrefab<explode>("explode", 0f);
+        GameObject burst = FiPrefab<explode>("explode", 0f);
         GameObject hpItem = FiPrefab<ITEM>("hpItem", 1f);
         hpItem.GetComponent<ITEM>().itemtype = 1;
         GameObject upItem = FiPrefab<ITEM>("upItem", 1f);
@@ -89,7 +89,7 @@ public static partial class Scenes
             EnemyAiMove e = ufos[i].GetComponent<EnemyAiMove>();
             e.po0 = po[0]; e.po1 = po[1]; e.po2 = po[2]; e.po3 = po[3]; e.po4 = po[4];
             e.luck = i == 4 ? 1 : 0;
-            e.upItem = upItem; e.hpItem = hpItem; e.explode = explode;
+            e.upItem = upItem; e.hpItem = hpItem; e.explode = burst;
             GameObject gun = Build.Obj("enemyGun", default(Vector3), null, ufos[i]);
             gun.AddComponent<enemyGun>().bullet = enemyShot;
             Build.Prefab(gun);
@@ -101,7 +101,7 @@ public static partial class Scenes
         spawn.EF.tag = "EnemyU";
         spawn.EF.AddComponent<NavMeshAgent>().speed = 5f;
         EnemyFighterAi ef = spawn.EF.GetComponent<EnemyFighterAi>();
-        ef.upItem = upItem; ef.hpItem = hpItem; ef.explode = explode;
+        ef.upItem = upItem; ef.hpItem = hpItem; ef.explode = burst;
 
         // The bosses fly from bosspo2 to bosspo.
         spawn.boss = FiBoss("boss", 0, 1, spawn, portal);
