@@ -27,6 +27,7 @@ public static class Host
         World.Register("AA", Scenes.AA);
         World.Register("TowerDef", Scenes.TowerDef);
         World.Register("TestScene", Scenes.TestScene);
+        World.Register("fighter", Scenes.Fighter);
     }
 
     public static void Start(string scene)
