@@ -6,6 +6,8 @@ public static partial class Scenes
     /// <summary>Seconds into the sword fighter's death clip at which it sets deadui, then deadTimer.</summary>
     public const float DeathUiAt = 1f;
     public const float DeathEndAt = 3f;
+    /// <summary>Seconds an attack clip plays.</summary>
+    public const float AttackClipLength = 0.8f;
 
     /// <summary>
     /// The arena: the fighter spawns at the origin facing +z. Ahead stand the training dummies; behind
@@ -19,6 +21,7 @@ public static partial class Scenes
 
         PlayerCon sword = Build.Script<PlayerCon>(Vector3.zero, "Player");
         sword.anim = sword.gameObject.AddComponent<Animator>();
+        Attacks(sword.anim, "PIdle", "PLatk1", "PLatk2", "PLatk3", "PHatk1");
         sword.anim.AddEvent("PDead", DeathUiAt, go => go.GetComponent<PlayerCon>().deadui = true);
         sword.anim.AddEvent("PDead", DeathEndAt, go => go.GetComponent<PlayerCon>().deadTimer = true);
         Build.Body(sword.gameObject, 0.5f);
@@ -27,6 +30,7 @@ public static partial class Scenes
 
         LancePlayer lance = Build.Script<LancePlayer>(Vector3.zero, "Player");
         lance.anim = lance.gameObject.AddComponent<Animator>();
+        Attacks(lance.anim, "LIdle", "LLAtk1", "LLAtk2", "LLAtk3", "LHatk");
         Build.Body(lance.gameObject, 0.5f);
         choose.redW = Build.Prefab(lance.gameObject);
 
@@ -42,5 +46,11 @@ public static partial class Scenes
         Build.Fill(Build.Script<PlayerHpUi>());
         Build.Fill(Build.Script<AAPause>());
         Build.Script<MouseOperationCameraRotationFovMove>(new Vector3(0, 3, -6));
+    }
+
+    /// <summary>Each attack clip goes back to idle once played, as the Animator's controller would.</summary>
+    static void Attacks(Animator anim, string idle, params string[] attacks)
+    {
+        foreach (string attack in attacks) anim.AddEvent(attack, AttackClipLength, go => go.GetComponent<Animator>().Play(idle));
     }
 }

@@ -51,6 +51,11 @@ public class ArenaTests
         Assert.Equal("", State(weapon));
         Play.Do("wait 0.1");
         Assert.Equal(step, State(weapon));
+        // once the clip has played the fighter is idle, and a single click starts the chain again
+        Play.Do("wait 1");
+        Assert.Equal(weapon == "B" ? "PIdle" : "LIdle", State(weapon));
+        Play.Do("mouse 0", "wait 0.5");
+        Assert.Equal(weapon == "B" ? "PLatk1" : "LLAtk1", State(weapon));
     }
 
     [Theory]
@@ -63,7 +68,7 @@ public class ArenaTests
         Arena(weapon);
         Play.Do("hold " + key, "mouse 0");
         Assert.Equal(heavy, State(weapon));
-        Play.Do("release " + key, "wait 1");
+        Play.Do("release " + key, "wait 0.5");
         Assert.Equal(heavy, State(weapon));
     }
 
