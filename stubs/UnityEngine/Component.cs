@@ -10,8 +10,6 @@ namespace UnityEngine
 
         public Transform transform { get { return gameObject.transform; } }
 
-        public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
-
         internal override bool IsAlive() { return !destroyed && gameObject != null && !gameObject.destroyed; }
 
         public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }

@@ -11,10 +11,7 @@ namespace UnityEngine
     {
         public static float timeScale = 1f;
         public static float deltaTime;
-        public static float unscaledDeltaTime;
         internal static double timeAsDouble;
-
-        public static float time { get { return (float)timeAsDouble; } }
     }
 
     public static class Random
@@ -25,9 +22,6 @@ namespace UnityEngine
 
         /// <summary>An int from min up to, not including, max.</summary>
         public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }
-
-        /// <summary>A float from min to max, both included.</summary>
-        public static float Range(float min, float max) { return min + (float)generator.NextDouble() * (max - min); }
     }
 
     public enum KeyCode

@@ -9,13 +9,12 @@ namespace UnityEngine.UI
 
     public class Slider : Behaviour
     {
-        public float minValue;
         float max = 1f;
         float current;
 
-        public float maxValue { get { return max; } set { max = value; current = Mathf.Clamp(current, minValue, max); } }
+        public float maxValue { get { return max; } set { max = value; current = Mathf.Clamp(current, 0f, max); } }
 
-        public float value { get { return current; } set { current = Mathf.Clamp(value, minValue, max); } }
+        public float value { get { return current; } set { current = Mathf.Clamp(value, 0f, max); } }
     }
 }
 

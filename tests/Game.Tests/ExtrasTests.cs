@@ -36,9 +36,9 @@ public class ExtrasTests
         Transform craft = Play.Get<Transform>("Player");
         Rigidbody rb = Play.Get<Rigidbody>("Player");
         Play.Do("key P", "hold A", "wait 0.2", "release A");
-        Assert.True(craft.up.x < 0);
+        Assert.True((craft.rotation * Vector3.up).x < 0);
         Play.Do("hold D", "wait 0.4", "release D");
-        Assert.True(craft.up.x > 0);
+        Assert.True((craft.rotation * Vector3.up).x > 0);
         Play.Do("hold S", "wait 0.2", "release S");
         Assert.True(craft.forward.y > 0);
         Play.Do("hold W", "wait 0.4");
@@ -111,9 +111,9 @@ public class ExtrasTests
         Play.Start("Extras");
         Transform sun = Play.Get<Transform>("Sun");
         Transform spinner = Play.Get<Transform>("rotate");
-        Vector3 sunForward = sun.forward, spinnerUp = spinner.up;
+        Vector3 sunForward = sun.forward, spinnerUp = spinner.rotation * Vector3.up;
         Play.Do("wait 3");
         Assert.Equal(30f, Vector3.Angle(sunForward, sun.forward), 1);
-        Assert.Equal(60f, Vector3.Angle(spinnerUp, spinner.up), 1);
+        Assert.Equal(60f, Vector3.Angle(spinnerUp, spinner.rotation * Vector3.up), 1);
     }
 }
