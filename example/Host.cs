@@ -69,6 +69,10 @@ public static class Host
         {
             return "missing words: " + line + "\n";
         }
+        catch (ArgumentException)
+        {
+            return "no such key: " + line + "\n";
+        }
         catch (FormatException)
         {
             return "not a number: " + line + "\n";
