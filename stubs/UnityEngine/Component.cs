@@ -20,7 +20,7 @@ namespace UnityEngine
 
     public class Behaviour : Component
     {
-        public bool enabled = true;
+        internal bool enabled = true;
     }
 
     public class MonoBehaviour : Behaviour

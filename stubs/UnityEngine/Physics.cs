@@ -4,7 +4,7 @@ namespace UnityEngine
 {
     public class Collider : Component
     {
-        public bool enabled = true;
+        internal bool enabled = true;
         public float radius = 0.5f;
 
         internal float WorldRadius

@@ -6,8 +6,8 @@ namespace UnityEngine
 {
     public class Transform : Component
     {
-        public Vector3 localPosition;
-        public Quaternion localRotation = Quaternion.identity;
+        internal Vector3 localPosition;
+        internal Quaternion localRotation = Quaternion.identity;
         public Vector3 localScale = Vector3.one;
         internal Transform parentValue;
         internal readonly List<Transform> children = new List<Transform>();

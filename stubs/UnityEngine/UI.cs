@@ -45,7 +45,7 @@ namespace TMPro
     public class TMP_InputField : Behaviour
     {
         public string text = "";
-        public int caretPosition;
+        int caretPosition;
         public TMP_InputValidator inputValidator;
 
         /// <summary>The host's part: one typed character, passed through the validator when there is one.</summary>
