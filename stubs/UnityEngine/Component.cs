@@ -33,6 +33,7 @@ namespace UnityEngine
             public string method;
             public double due;
             public float repeat;
+            public bool cancelled;
         }
 
         internal override void OnCopied()
@@ -53,16 +54,24 @@ namespace UnityEngine
 
         public bool IsInvoking(string methodName) { return invokes.Exists(i => i.method == methodName); }
 
-        public void CancelInvoke() { invokes.Clear(); }
+        public void CancelInvoke()
+        {
+            foreach (PendingInvoke i in invokes) i.cancelled = true;
+            invokes.Clear();
+        }
 
-        public void CancelInvoke(string methodName) { invokes.RemoveAll(i => i.method == methodName); }
+        public void CancelInvoke(string methodName)
+        {
+            foreach (PendingInvoke i in invokes) if (i.method == methodName) i.cancelled = true;
+            invokes.RemoveAll(i => i.cancelled);
+        }
 
         internal void RunDueInvokes()
         {
             foreach (PendingInvoke i in invokes.ToArray())
             {
-                if (i.due > Time.timeAsDouble + 1e-6 || !invokes.Contains(i)) continue;
-                if (i.repeat > 0) i.due += i.repeat; else invokes.Remove(i);
+                if (i.due > Time.timeAsDouble + 1e-6 || i.cancelled) continue;
+                if (i.repeat > 0) i.due += i.repeat; else { i.cancelled = true; invokes.Remove(i); }
                 World.Send(this, i.method);
             }
         }
