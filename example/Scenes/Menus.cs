@@ -10,9 +10,14 @@ public static partial class Scenes
         Build.Script<BackToMainMenu>();
     }
 
-    /// <summary>The mini-game menu: its panels, tutorial pages and story pages start hidden.</summary>
+    /// <summary>
+    /// The mini-game menu: its panels, tutorial pages and story pages start hidden; the two tutorial
+    /// pages are inside the tutorial panel, so closing the panel hides them.
+    /// </summary>
     public static void MiniGameMenu()
     {
-        Build.Fill(Build.Script<MGM>());
+        MGM mgm = Build.Fill(Build.Script<MGM>());
+        mgm.page1.transform.SetParent(mgm.TutorialUI.transform);
+        mgm.page2.transform.SetParent(mgm.TutorialUI.transform);
     }
 }

@@ -80,7 +80,10 @@ public class MenuTests
         Assert.NotNull(Play.Find("MGM.page2"));
         Play.Do("click MGM uppage");
         Assert.NotNull(Play.Find("MGM.page1"));
-        Play.Do("click MGM nextpage", "click MGM Tutorialmenuclose", "click MGM Tutorialmenuopen");
+        Play.Do("click MGM Tutorialmenuclose");
+        Assert.Null(Play.Find("MGM.page1"));
+        Assert.Null(Play.Find("MGM.page2"));
+        Play.Do("click MGM Tutorialmenuopen", "click MGM nextpage", "click MGM Tutorialmenuclose", "click MGM Tutorialmenuopen");
         Assert.NotNull(Play.Find("MGM.page1"));
         Assert.Null(Play.Find("MGM.page2"));
     }
