@@ -7,7 +7,8 @@ public static partial class Scenes
     /// <summary>
     /// The war game: the player's Home (x -40) and the AI's EHome (x 40) face each other along the x
     /// axis, each with five spawn points, a rally point, a wall spot and a mine; the blast starts
-    /// in the middle.
+    /// in the middle. The lose, win and draw panels, which stop time, each hold the button back to the
+    /// main menu.
     /// </summary>
     public static void TestScene()
     {
@@ -24,7 +25,9 @@ public static partial class Scenes
         Build.Script<Resoure>();
 
         // The player's side.
-        Build.Body(Build.Fill(Build.Script<Home>(new Vector3(-40, 0, 0), "Home")).gameObject, 3f);
+        Home home = Build.Fill(Build.Script<Home>(new Vector3(-40, 0, 0), "Home"));
+        Build.Body(home.gameObject, 3f);
+        Build.Script<BackToMainMenu>(default(Vector3), null, home.LoseMenuUI);
         Build.Obj("gatherpo", new Vector3(-22, 0, 0), "gatherpo");
         Build.Body(Build.Script<Mine>(new Vector3(-40, 0, -15), "Mine").gameObject, 1f);
         GameObject[] spawns = new GameObject[5];
@@ -70,6 +73,7 @@ public static partial class Scenes
         Build.Body(eHome.gameObject, 3f);
         eHome.WinMenuUI = Build.Obj("EHome.WinMenuUI");
         eHome.WinMenuUI.SetActive(false);
+        Build.Script<BackToMainMenu>(default(Vector3), null, eHome.WinMenuUI);
         Build.Obj("egatherPo", new Vector3(22, 0, 0), "egatherPo");
         Build.Body(Build.Script<EMine>(new Vector3(40, 0, -15), "EMine").gameObject, 1f);
         GameObject[] lanes = new GameObject[5];
@@ -99,6 +103,7 @@ public static partial class Scenes
         Build.Body(Build.Script<AllHp>(new Vector3(0, 0, -12)).gameObject, 0.5f);
         Think think = Build.Fill(Build.Script<Think>(new Vector3(0, 0, 24)));
         Build.Body(think.gameObject, 1f);
+        Build.Script<BackToMainMenu>(default(Vector3), null, think.DrawMenuUI);
 
         MoveCamera moveCamera = Build.Script<MoveCamera>(new Vector3(0, 30, -30));
         moveCamera.gameObject.AddComponent<Camera>();

@@ -295,13 +295,20 @@ public class TestSceneTests
         Assert.Null(Play.Find("EHome"));
         Assert.NotNull(Play.Find("EHome.WinMenuUI"));
         Assert.Equal(0f, Time.timeScale);
+        Play.Do("click BackToMainMenu BackToMain");
+        Assert.Equal("main", World.SceneName);
         Play.Start("TestScene");
         HomeHp.x = 100;
+        Play.Do("click MoveButton goB");
         for (int i = 0; i < 200 && Play.Find("Home") != null; i++) Play.Do("wait 1");
         Assert.Null(Play.Find("Home"));
         Assert.Equal("主城耐久:0", Label("HomeHp"));
         Assert.NotNull(Play.Find("Home.LoseMenuUI"));
         Assert.Equal(0f, Time.timeScale);
+        Play.Do("click BackToMainMenu BackToMain", "click MainMenu StartGame", "click MGM WarGame");
+        Assert.Equal("TestScene", World.SceneName);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.False(SoldierMove.gob);
     }
 
     [Fact]
@@ -319,6 +326,8 @@ public class TestSceneTests
         Assert.Equal(0, Play.Count("AllHp"));
         Assert.NotNull(Play.Find("Think.DrawMenuUI"));
         Assert.Equal(0f, Time.timeScale);
+        Play.Do("click BackToMainMenu BackToMain");
+        Assert.Equal("main", World.SceneName);
     }
 
     [Fact]
