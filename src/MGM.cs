@@ -79,6 +79,7 @@ public class MGM : MonoBehaviour
     public void DropBall()
     {
         SceneManager.LoadScene("DropBall");
+        Time.timeScale = 1;
     }
     /// <summary>
     /// The tutorial always opens on page 1.

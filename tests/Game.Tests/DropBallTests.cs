@@ -15,7 +15,9 @@ public class DropBallTests
     [Fact]
     public void ABallDropsEverySecondFromOneOfTheFivePointsAndFalls()
     {
+        // As after a game that stopped time and went back through the main menu.
         Play.Start("MiniGameMenu", 3);
+        Time.timeScale = 0f;
         Play.Do("click MGM DropBall");
         Ball first = Assert.Single(Balls());
         Vector3 start = first.transform.position;

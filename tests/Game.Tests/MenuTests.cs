@@ -119,7 +119,7 @@ public class MenuTests
         Time.timeScale = 0f;
         Play.Do("click MGM " + button);
         Assert.Equal(scene, World.SceneName);
-        if (scene != "main" && scene != "DropBall") Assert.Equal(1f, Time.timeScale);
+        if (scene != "main") Assert.Equal(1f, Time.timeScale);
     }
 
     [Fact]
