@@ -7,6 +7,8 @@ public class Boss : MonoBehaviour
 {
     public float hp = 300f;
     public const float maxHp = 300f;
+    // Destroy waits for the frame's end, so more hits can come in the frame of the death.
+    bool dead;
     // Start is called before the first frame update
     void Start()
     {
@@ -21,8 +23,9 @@ public class Boss : MonoBehaviour
     public void TakeDamage(int hit)
     {
         hp -= hit;
-        if (hp <= 0)
+        if (hp <= 0 && !dead)
         {
+            dead = true;
             hp = 0;
             // Adds 1500 to the fighter's hp with no upper cap here.
             fighter.hp += 1500f;

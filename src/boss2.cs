@@ -21,6 +21,8 @@ public class boss2 : MonoBehaviour
     public float seeHp;
 
     public GameObject portal;
+    // Destroy waits for the frame's end, so more hits can come in the frame of the death.
+    bool dead;
 
     public static bool lv1;
     public static bool lv2;
@@ -48,8 +50,9 @@ public class boss2 : MonoBehaviour
     public void TakeDamage(int hit)
     {
         hp -= hit;
-        if (hp <= 0)
+        if (hp <= 0 && !dead)
         {
+            dead = true;
             if (bosstype == 0)
             {
                 hp = 0;

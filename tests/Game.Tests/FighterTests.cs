@@ -318,6 +318,30 @@ public class FighterTests
     }
 
     [Fact]
+    public void TwoShotsThatHitABossInOneFrameKillItOnce()
+    {
+        Play.Start("fighter");
+        GameObject shot = Play.Get<fighterGun>("fighterGun").gunbullet;
+        GameObject[] bosses = { Waves.boss, Waves.Alien, Waves.boss3 };
+        int[] levels = { 1, 2, 0 };
+        for (int i = 0; i < 3; i++)
+        {
+            GameObject boss = Put(bosses[i], 0, 10);
+            Play.Do("wait 0.02");
+            boss2.hp = 10;
+            if (i == 1) boss.GetComponent<Boss>().hp = 10;
+            Put(shot, 0, 10);
+            Put(shot, 0, 10);
+            Play.Do("wait 0.02");
+            Assert.Empty(All(boss.name));
+            Assert.Equal(levels[i], Spawn.level);
+        }
+        Assert.Equal(6000f, fighter.hp);
+        Assert.Equal(6, fighter.boomnum);
+        Assert.Single(All("Portal(Clone)"));
+    }
+
+    [Fact]
     public void TheFinalBossLeavesAPortalThatWinsTheGame()
     {
         Play.Start("fighter");
