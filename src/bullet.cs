@@ -18,9 +18,12 @@ public class bullet : MonoBehaviour
     public int atk=10;
     void Start()
     {
-        // Resets the shared forward speed on each spawn, so upgrades added to zs last only until
-        // the next bullet starts.
-        zs = 15;
+        // Resets the shared forward speed for a new run: upgrades raise zs together with
+        // fighter.newgun, which fighter.Start sets back to 0.
+        if (fighter.newgun == 0)
+        {
+            zs = 15;
+        }
         // Removes the bullet after 7 seconds even if it never hits anything.
         Destroy(this.gameObject, 7);
     }

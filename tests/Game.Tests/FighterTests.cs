@@ -243,6 +243,9 @@ public class FighterTests
         Play.Do("wait 0.02");
         Assert.Equal(0.1f, fighterGun.currentTime);
         Assert.Equal(2, fighter.newgun);
+        // The faster shots outlast the next shot's start.
+        Play.Do("wait 0.2");
+        Assert.Equal(19f, bullet.zs);
     }
 
     [Fact]
