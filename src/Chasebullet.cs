@@ -20,17 +20,25 @@ public class Chasebullet : MonoBehaviour
         
         Destroy(this.gameObject, 7f);
         pathfinder = GetComponent<NavMeshAgent>();
-        // Needs an object tagged "EnemyU" in the scene, otherwise transform access fails here.
-        Enemy = GameObject.FindGameObjectWithTag("EnemyU").transform;
+        // With no object tagged "EnemyU" in the scene the shot waits for Update to find one.
+        GameObject target = GameObject.FindGameObjectWithTag("EnemyU");
+        if (target != null)
+        {
+            Enemy = target.transform;
+        }
     }
 
     // Update is called once per frame
     void Update()
     {
         // Looked up again every frame so the shot switches to a new "EnemyU" once the previous one
-        // is gone.
-        Enemy = GameObject.FindGameObjectWithTag("EnemyU").transform;
-        pathfinder.SetDestination(Enemy.position);
+        // is gone. While none is left it keeps its last course.
+        GameObject target = GameObject.FindGameObjectWithTag("EnemyU");
+        if (target != null)
+        {
+            Enemy = target.transform;
+            pathfinder.SetDestination(Enemy.position);
+        }
     }
     public void touch(int hit)
     {

@@ -345,6 +345,22 @@ public class FighterTests
     }
 
     [Fact]
+    public void EscortShotsFiredWithNoEnemyLeftWaitAndThenSeekTheNextOne()
+    {
+        Play.Start("fighter");
+        Waves.CancelInvoke();
+        foreach (GameObject enemy in World.Objects) if (enemy.tag == "EnemyU") Object.Destroy(enemy);
+        fighter.newgun = 4;
+        Play.Do("wait 1.2");
+        Assert.NotEmpty(All("Chasebullet(Clone)"));
+        Assert.Empty(World.Errors);
+        GameObject ufo = Put(Waves.ufo, 5, 10);
+        Play.Do("wait 0.1");
+        foreach (GameObject chaser in All("Chasebullet(Clone)"))
+            Assert.Equal(ufo.transform.position, chaser.GetComponent<UnityEngine.AI.NavMeshAgent>().destination);
+    }
+
+    [Fact]
     public void TheFinalBossLeavesAPortalThatWinsTheGame()
     {
         Play.Start("fighter");
