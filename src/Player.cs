@@ -74,6 +74,9 @@ public class Player : MonoBehaviour
         {
             isPoweredOn = !isPoweredOn;
             baseLightIntensity = isPoweredOn ? 1f : 0f;
+            // Input is read only while on: what was held at the toggle must not drive it while off.
+            currentThrustInput = 0;
+            rotationInput = Vector3.zero;
             UpdateEngineLightsImmediate();
         }
     }

@@ -30,6 +30,22 @@ public class ExtrasTests
     }
 
     [Fact]
+    public void PowerOffWithThrustOrAPitchHeldLeavesTheCraftCoasting()
+    {
+        Play.Start("Extras");
+        Rigidbody rb = Play.Get<Rigidbody>("Player");
+        Play.Do("key P", "hold Keypad8", "wait 0.1", "key P", "release Keypad8");
+        Vector3 velocity = rb.velocity;
+        Play.Do("wait 1");
+        Assert.Equal(velocity, rb.velocity);
+        // nor does a pitch held at the toggle keep the turning assist pushing
+        Play.Do("key P", "hold S", "wait 0.3", "key P", "release S");
+        velocity = rb.velocity;
+        Play.Do("wait 1");
+        Assert.Equal(velocity, rb.velocity);
+    }
+
+    [Fact]
     public void WAndSPitchAAndDRollAndATurnWithoutThrustGetsTheAssist()
     {
         Play.Start("Extras");
