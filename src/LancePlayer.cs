@@ -92,8 +92,8 @@ public class LancePlayer : MonoBehaviour
 
     void Walk()
     {
-        // A right click starts the guard and sets defence to 25. Defence only goes back to 0 when
-        // L is released, not when the mouse button is.
+        // A right click starts the guard and sets defence to 25. Defence goes back to 0 when the
+        // mouse button is released.
         if (Input.GetMouseButtonDown(1))
         {
             anim.Play("LGuard");
@@ -101,7 +101,7 @@ public class LancePlayer : MonoBehaviour
             timer = 0;
             
         }
-        else if (Input.GetKeyUp(KeyCode.L))
+        else if (Input.GetMouseButtonUp(1))
         {
             def = 0f;
         }

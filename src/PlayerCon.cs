@@ -111,14 +111,14 @@ public class PlayerCon : MonoBehaviour
 
     void Walk()
     {
-        // A right click guards, with defence 25 until L is released.
+        // A right click guards, with defence 25 until the button is released.
         if (Input.GetMouseButtonDown(1))
         {
             anim.Play("PGuard");
             def = 25;
             timer = 0;
         }
-        else if (Input.GetKeyUp(KeyCode.L))
+        else if (Input.GetMouseButtonUp(1))
         {
             def = 0;
         }

@@ -72,21 +72,26 @@ public class ArenaTests
         Assert.Equal(heavy, State(weapon));
     }
 
-    [Fact]
-    public void RightClickGuardsWithDefence25UntilLIsReleased()
+    static float Def(string weapon)
     {
-        Arena("B");
-        PlayerCon fighter = Play.Get<PlayerCon>("PlayerCon(Clone)");
-        Play.Do("mouse 1");
-        Assert.Equal("PGuard", State("B"));
-        Assert.Equal(25f, fighter.def);
+        return weapon == "B" ? Play.Get<PlayerCon>(Fighter(weapon)).def : Play.Get<LancePlayer>(Fighter(weapon)).def;
+    }
+
+    [Theory]
+    [InlineData("B", "PGuard", 2975f)]
+    [InlineData("R", "LGuard", 3000f)]
+    public void RightClickGuardsWithDefence25UntilTheButtonIsReleased(string weapon, string guard, float hp)
+    {
+        Arena(weapon);
+        Play.Do("hold mouse1");
+        Assert.Equal(guard, State(weapon));
+        Assert.Equal(25f, Def(weapon));
+        // the dummy's hit of 50 costs the guarding sword fighter 25
         Play.Do("hold W", "wait 1.2", "release W");
-        Assert.Equal(25f, fighter.totalhit);
-        Assert.Equal(2975f, PlayerCon.hp);
-        Play.Do("hold L", "wait 0.5");
-        Assert.Equal(25f, fighter.def);
-        Play.Do("release L");
-        Assert.Equal(0f, fighter.def);
+        Assert.Equal(hp, weapon == "B" ? PlayerCon.hp : LancePlayer.hp);
+        // letting go of the button ends the guard; L plays no part
+        Play.Do("release mouse1");
+        Assert.Equal(0f, Def(weapon));
     }
 
     [Fact]
