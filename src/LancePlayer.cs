@@ -126,19 +126,19 @@ public class LancePlayer : MonoBehaviour
                 anim.Play("LHatk");
                 currentAttack = 0;
             }
-            // Shift holds run speed at 10. The speed only returns to 5 in a frame where Shift is
-            // released while W is still held.
+            // Shift holds run speed at 10 while walking forward; else the walk speed is 5.
             if (Input.GetKey(KeyCode.LeftShift))
             {
                 walkspeed = 10;
             }
-            else if (Input.GetKeyUp(KeyCode.LeftShift))
+            else
             {
                 walkspeed = 5;
             }
         }
         else if (Input.GetKey(KeyCode.S))
         {
+            walkspeed = 5;
             transform.Translate(0, 0, -walkspeed * Time.deltaTime);
             anim.Play("LWalk");
             if (Input.GetKey(KeyCode.A))

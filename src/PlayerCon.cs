@@ -141,18 +141,19 @@ public class PlayerCon : MonoBehaviour
                 anim.Play("PHatk1");
                 currentAttack = 0;
             }
-            // Run speed is only changed while W is held.
+            // Run speed is only for walking forward with Shift held; else the walk speed is 5.
             if (Input.GetKey(KeyCode.LeftShift))
             {
                 walkspeed = 10;
             } 
-            else if (Input.GetKeyUp(KeyCode.LeftShift))
+            else
             {
                 walkspeed = 5;
             }
         }
         else if (Input.GetKey(KeyCode.S))
         {
+            walkspeed = 5;
             transform.Translate(0, 0, -walkspeed * Time.deltaTime);
             anim.Play("PWalk");
             if (Input.GetKey(KeyCode.A))

@@ -138,6 +138,11 @@ public class ArenaTests
         Play.Do("hold LeftShift", "hold W", "wait 0.5", "release W");
         Assert.Equal(5.1f, t.position.z, 3);
         Assert.Equal(10, weapon == "B" ? Play.Get<PlayerCon>(Fighter(weapon)).walkspeed : Play.Get<LancePlayer>(Fighter(weapon)).walkspeed);
+        // Shift let go after W: the next walk forward is back at 5 after its first frame, a walk back at 5
+        Play.Do("release LeftShift", "hold W", "wait 0.48", "release W");
+        Assert.Equal(7.7f, t.position.z, 3);
+        Play.Do("hold LeftShift", "hold W", "release W", "release LeftShift", "hold S", "wait 0.48", "release S");
+        Assert.Equal(5.3f, t.position.z, 3);
     }
 
     [Fact]
