@@ -170,8 +170,8 @@ public class LancePlayer : MonoBehaviour
     public void TakeDamage(int hit)
     {
         // Damage is the hit minus guard and armour. For example, 50 - 25 - 0 = 25. If def plus
-        // armordef is larger than the hit, the result is negative and raises hp.
-        totalhit = hit - def - armordef;
+        // armordef is larger than the hit, no damage is done.
+        totalhit = Mathf.Max(0, hit - def - armordef);
         hp -= totalhit;
         if (hp <= 0)
         {

@@ -185,7 +185,7 @@ public class PlayerCon : MonoBehaviour
     {
         // Same rule as the lance: hit - def - armordef. A hit of 10000000 from the dead zone kills
         // from any hp.
-        totalhit = hit - def - armordef;
+        totalhit = Mathf.Max(0, hit - def - armordef);
         hp -= totalhit;
         if (hp <= 0)
         {

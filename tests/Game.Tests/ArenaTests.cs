@@ -103,9 +103,10 @@ public class ArenaTests
         PlayerCon.armordef = 10;
         sword.TakeDamage(50);
         Assert.Equal(2985f, PlayerCon.hp);
+        // a hit below defence and armour does no harm, it does not heal
         sword.TakeDamage(20);
-        Assert.Equal(-15f, sword.totalhit);
-        Assert.Equal(3000f, PlayerCon.hp);
+        Assert.Equal(0f, sword.totalhit);
+        Assert.Equal(2985f, PlayerCon.hp);
         sword.TakeDamage(3100);
         Assert.Equal(0f, PlayerCon.hp);
         Assert.True(PlayerCon.dead);
@@ -116,6 +117,8 @@ public class ArenaTests
         LancePlayer.armordef = 5;
         lance.TakeDamage(50);
         Assert.Equal(20f, lance.totalhit);
+        Assert.Equal(2980f, LancePlayer.hp);
+        lance.TakeDamage(20);
         Assert.Equal(2980f, LancePlayer.hp);
         Assert.False(LancePlayer.dead);
     }
