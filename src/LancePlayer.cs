@@ -26,8 +26,10 @@ public class LancePlayer : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // MaxHp takes the current static hp at spawn. If hp is already lowered, the health bar's
-        // maximum shrinks to match.
+        // Hp and dead are static and nothing else resets them, so a new fighter would carry a past
+        // death into the next visit. It starts alive with full hp, and MaxHp takes that hp.
+        hp = maxHp;
+        dead = false;
         MaxHp = hp;
     }
 

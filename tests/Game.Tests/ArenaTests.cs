@@ -233,7 +233,7 @@ public class ArenaTests
     }
 
     [Fact]
-    public void TheLanceFighterDiesInThePitAndStaysDead()
+    public void TheLanceFighterDiesInThePitAndStaysDeadUntilALaterVisit()
     {
         Arena("R");
         Play.Do("hold S", "wait 3", "release S", "wait 5");
@@ -241,6 +241,11 @@ public class ArenaTests
         Assert.Equal("LDead", State("R"));
         Assert.Equal(1, Play.Count("LancePlayer(Clone)"));
         Assert.Null(Play.Find("DeadUi.Deadui"));
+        // a later visit through the menu brings a live lance fighter with full hp
+        Play.Do("key Escape", "click AAPause LoadMenu", "click MGM AAWCR", "wait 0.1");
+        Assert.False(LancePlayer.dead);
+        Assert.Equal("", State("R"));
+        Assert.Equal(3000f, Play.Get<Slider>("PlayerHpUi.sl").value);
     }
 
     [Fact]
