@@ -54,12 +54,11 @@ public class MakeBall : MonoBehaviour
             }
             else if (rnum == 4)
             {
-                // Points 4 and 5 use InPo3's rotation, unlike points 1 to 3, which use their own.
-                Instantiate(Ball4, InPo4.transform.position, InPo3.transform.rotation);
+                Instantiate(Ball4, InPo4.transform.position, InPo4.transform.rotation);
             }
             else if (rnum == 5)
             {
-                Instantiate(Ball5, InPo5.transform.position, InPo3.transform.rotation);
+                Instantiate(Ball5, InPo5.transform.position, InPo5.transform.rotation);
             }
     }
 }
