@@ -26,8 +26,10 @@ public class LancePlayer : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // MaxHp takes the current static hp at spawn. If hp is already lowered, the health bar's
-        // maximum shrinks to match.
+        // Hp and dead are static and nothing else resets them, so a new fighter would carry a past
+        // death into the next visit. It starts alive with full hp, and MaxHp takes that hp.
+        hp = maxHp;
+        dead = false;
         MaxHp = hp;
     }
 
@@ -92,8 +94,8 @@ public class LancePlayer : MonoBehaviour
 
     void Walk()
     {
-        // A right click starts the guard and sets defence to 25. Defence only goes back to 0 when
-        // L is released, not when the mouse button is.
+        // A right click starts the guard and sets defence to 25. Defence goes back to 0 when the
+        // mouse button is released.
         if (Input.GetMouseButtonDown(1))
         {
             anim.Play("LGuard");
@@ -101,7 +103,7 @@ public class LancePlayer : MonoBehaviour
             timer = 0;
             
         }
-        else if (Input.GetKeyUp(KeyCode.L))
+        else if (Input.GetMouseButtonUp(1))
         {
             def = 0f;
         }
@@ -126,19 +128,19 @@ public class LancePlayer : MonoBehaviour
                 anim.Play("LHatk");
                 currentAttack = 0;
             }
-            // Shift holds run speed at 10. The speed only returns to 5 in a frame where Shift is
-            // released while W is still held.
+            // Shift holds run speed at 10 while walking forward; else the walk speed is 5.
             if (Input.GetKey(KeyCode.LeftShift))
             {
                 walkspeed = 10;
             }
-            else if (Input.GetKeyUp(KeyCode.LeftShift))
+            else
             {
                 walkspeed = 5;
             }
         }
         else if (Input.GetKey(KeyCode.S))
         {
+            walkspeed = 5;
             transform.Translate(0, 0, -walkspeed * Time.deltaTime);
             anim.Play("LWalk");
             if (Input.GetKey(KeyCode.A))
@@ -170,8 +172,8 @@ public class LancePlayer : MonoBehaviour
     public void TakeDamage(int hit)
     {
         // Damage is the hit minus guard and armour. For example, 50 - 25 - 0 = 25. If def plus
-        // armordef is larger than the hit, the result is negative and raises hp.
-        totalhit = hit - def - armordef;
+        // armordef is larger than the hit, no damage is done.
+        totalhit = Mathf.Max(0, hit - def - armordef);
         hp -= totalhit;
         if (hp <= 0)
         {

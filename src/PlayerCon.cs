@@ -111,14 +111,14 @@ public class PlayerCon : MonoBehaviour
 
     void Walk()
     {
-        // A right click guards, with defence 25 until L is released.
+        // A right click guards, with defence 25 until the button is released.
         if (Input.GetMouseButtonDown(1))
         {
             anim.Play("PGuard");
             def = 25;
             timer = 0;
         }
-        else if (Input.GetKeyUp(KeyCode.L))
+        else if (Input.GetMouseButtonUp(1))
         {
             def = 0;
         }
@@ -141,18 +141,19 @@ public class PlayerCon : MonoBehaviour
                 anim.Play("PHatk1");
                 currentAttack = 0;
             }
-            // Run speed is only changed while W is held.
+            // Run speed is only for walking forward with Shift held; else the walk speed is 5.
             if (Input.GetKey(KeyCode.LeftShift))
             {
                 walkspeed = 10;
             } 
-            else if (Input.GetKeyUp(KeyCode.LeftShift))
+            else
             {
                 walkspeed = 5;
             }
         }
         else if (Input.GetKey(KeyCode.S))
         {
+            walkspeed = 5;
             transform.Translate(0, 0, -walkspeed * Time.deltaTime);
             anim.Play("PWalk");
             if (Input.GetKey(KeyCode.A))
@@ -184,7 +185,7 @@ public class PlayerCon : MonoBehaviour
     {
         // Same rule as the lance: hit - def - armordef. A hit of 10000000 from the dead zone kills
         // from any hp.
-        totalhit = hit - def - armordef;
+        totalhit = Mathf.Max(0, hit - def - armordef);
         hp -= totalhit;
         if (hp <= 0)
         {

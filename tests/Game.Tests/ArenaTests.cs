@@ -72,21 +72,26 @@ public class ArenaTests
         Assert.Equal(heavy, State(weapon));
     }
 
-    [Fact]
-    public void RightClickGuardsWithDefence25UntilLIsReleased()
+    static float Def(string weapon)
     {
-        Arena("B");
-        PlayerCon fighter = Play.Get<PlayerCon>("PlayerCon(Clone)");
-        Play.Do("mouse 1");
-        Assert.Equal("PGuard", State("B"));
-        Assert.Equal(25f, fighter.def);
+        return weapon == "B" ? Play.Get<PlayerCon>(Fighter(weapon)).def : Play.Get<LancePlayer>(Fighter(weapon)).def;
+    }
+
+    [Theory]
+    [InlineData("B", "PGuard", 2975f)]
+    [InlineData("R", "LGuard", 3000f)]
+    public void RightClickGuardsWithDefence25UntilTheButtonIsReleased(string weapon, string guard, float hp)
+    {
+        Arena(weapon);
+        Play.Do("hold mouse1");
+        Assert.Equal(guard, State(weapon));
+        Assert.Equal(25f, Def(weapon));
+        // the dummy's hit of 50 costs the guarding sword fighter 25
         Play.Do("hold W", "wait 1.2", "release W");
-        Assert.Equal(25f, fighter.totalhit);
-        Assert.Equal(2975f, PlayerCon.hp);
-        Play.Do("hold L", "wait 0.5");
-        Assert.Equal(25f, fighter.def);
-        Play.Do("release L");
-        Assert.Equal(0f, fighter.def);
+        Assert.Equal(hp, weapon == "B" ? PlayerCon.hp : LancePlayer.hp);
+        // letting go of the button ends the guard; L plays no part
+        Play.Do("release mouse1");
+        Assert.Equal(0f, Def(weapon));
     }
 
     [Fact]
@@ -98,9 +103,10 @@ public class ArenaTests
         PlayerCon.armordef = 10;
         sword.TakeDamage(50);
         Assert.Equal(2985f, PlayerCon.hp);
+        // a hit below defence and armour does no harm, it does not heal
         sword.TakeDamage(20);
-        Assert.Equal(-15f, sword.totalhit);
-        Assert.Equal(3000f, PlayerCon.hp);
+        Assert.Equal(0f, sword.totalhit);
+        Assert.Equal(2985f, PlayerCon.hp);
         sword.TakeDamage(3100);
         Assert.Equal(0f, PlayerCon.hp);
         Assert.True(PlayerCon.dead);
@@ -111,6 +117,8 @@ public class ArenaTests
         LancePlayer.armordef = 5;
         lance.TakeDamage(50);
         Assert.Equal(20f, lance.totalhit);
+        Assert.Equal(2980f, LancePlayer.hp);
+        lance.TakeDamage(20);
         Assert.Equal(2980f, LancePlayer.hp);
         Assert.False(LancePlayer.dead);
     }
@@ -133,6 +141,11 @@ public class ArenaTests
         Play.Do("hold LeftShift", "hold W", "wait 0.5", "release W");
         Assert.Equal(5.1f, t.position.z, 3);
         Assert.Equal(10, weapon == "B" ? Play.Get<PlayerCon>(Fighter(weapon)).walkspeed : Play.Get<LancePlayer>(Fighter(weapon)).walkspeed);
+        // Shift let go after W: the next walk forward is back at 5 after its first frame, a walk back at 5
+        Play.Do("release LeftShift", "hold W", "wait 0.48", "release W");
+        Assert.Equal(7.7f, t.position.z, 3);
+        Play.Do("hold LeftShift", "hold W", "release W", "release LeftShift", "hold S", "wait 0.48", "release S");
+        Assert.Equal(5.3f, t.position.z, 3);
     }
 
     [Fact]
@@ -220,7 +233,7 @@ public class ArenaTests
     }
 
     [Fact]
-    public void TheLanceFighterDiesInThePitAndStaysDead()
+    public void TheLanceFighterDiesInThePitAndStaysDeadUntilALaterVisit()
     {
         Arena("R");
         Play.Do("hold S", "wait 3", "release S", "wait 5");
@@ -228,6 +241,11 @@ public class ArenaTests
         Assert.Equal("LDead", State("R"));
         Assert.Equal(1, Play.Count("LancePlayer(Clone)"));
         Assert.Null(Play.Find("DeadUi.Deadui"));
+        // a later visit through the menu brings a live lance fighter with full hp
+        Play.Do("key Escape", "click AAPause LoadMenu", "click MGM AAWCR", "wait 0.1");
+        Assert.False(LancePlayer.dead);
+        Assert.Equal("", State("R"));
+        Assert.Equal(3000f, Play.Get<Slider>("PlayerHpUi.sl").value);
     }
 
     [Fact]
