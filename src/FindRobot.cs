@@ -19,9 +19,8 @@ public class FindRobot : MonoBehaviour
         var isplayer = ObjHit.GetComponent<TowerRobot>();
         if (isplayer != null)
         {
-            // Points TowerEnemy's shared static target at an object tagged Robot while a robot is
-            // in range.
-            TowerEnemy.Enemy = GameObject.FindGameObjectWithTag("Robot").transform;
+            // Points TowerEnemy's shared static target at the robot in range.
+            TowerEnemy.Enemy = ObjHit.transform;
         }
     }
 }

@@ -27,7 +27,7 @@ public class TowerRobot : MonoBehaviour
     void Start()
     {
         pathfinder = GetComponent<UnityEngine.AI.NavMeshAgent>();//get compeont to move
-        Enemy = GameObject.FindGameObjectWithTag("Enemy").transform;//顯示要目標的位置
+        Enemy = GameObject.FindGameObjectWithTag("Enemy")?.transform;//顯示要目標的位置
     }
 
     // Update is called once per frame
@@ -35,10 +35,10 @@ public class TowerRobot : MonoBehaviour
     {
 
         // The target is looked up again every frame, so the robot follows whichever "Enemy" object
-        // FindGameObjectWithTag returns now. If none exists, .transform throws.
-        Enemy = GameObject.FindGameObjectWithTag("Enemy").transform;
+        // FindGameObjectWithTag returns now. If none exists, it keeps its last destination.
+        Enemy = GameObject.FindGameObjectWithTag("Enemy")?.transform;
 
-        if (!isDead)
+        if (!isDead && Enemy != null)
         {
             anim.SetBool("Walk", true);
             pathfinder.SetDestination(Enemy.position);

@@ -37,15 +37,13 @@ public class findenemy : MonoBehaviour
         var isenemy = ObjHit.GetComponent<TowerEnemy>();
         if (isplayer != null)
         {
-            // FindGameObjectWithTag returns one tagged object, which need not be the collider that
-            // triggered this.
-            Enemy = GameObject.FindGameObjectWithTag("Enemy").transform;
+            Enemy = ObjHit.transform;
             LookAtEnemy();
             canFire = true;
         }
         if(isenemy != null)
         {
-            Enemy = GameObject.FindGameObjectWithTag("Enemy").transform;
+            Enemy = ObjHit.transform;
             LookAtEnemy();
             canFire = true;
         }

@@ -201,6 +201,18 @@ public class TowerDefPart2Tests
     }
 
     [Fact]
+    public void AutoGunsTurnToTheEnemyInTheirRangeNotToOneFarOff()
+    {
+        Play.Start("TowerDef");
+        Play.Do("click TowerPause GetMoney", "click ETowerShop buyautogun");
+        Foe(0, -60);
+        Foe(-20, -20);
+        Play.Do("wait 2");
+        Assert.Equal(219f, Play.Find("autogun1").transform.eulerAngles.y, 0);
+        Assert.Empty(World.Errors);
+    }
+
+    [Fact]
     public void ShockWaveStunsTheEnemiesItTouchesAndHurtsThemByAFifthOfTheEnergyAttack()
     {
         Play.Start("TowerDef");
@@ -296,6 +308,30 @@ public class TowerDefPart2Tests
         Play.Do("wait 0.1");
         Assert.Equal(0, Play.Count("TowerRobot(Clone)"));
         Assert.Equal(2, Play.Count("TowerExplode(Clone)"));
+        Assert.Empty(World.Errors);
+    }
+
+    [Fact]
+    public void EnemiesGoForTheRobotThatTouchesThemAndARobotDyingWithNoEnemyLeftStillLeavesItsBomb()
+    {
+        Play.Start("TowerDef");
+        GameObject prefab = Play.Get<ETowerShop>("ETowerShop").SpawnRobot.GetComponent<SpawnRobot>().Robot;
+        TowerRobot far = Object.Instantiate(prefab, new Vector3(40, 0, 0), Quaternion.identity).GetComponent<TowerRobot>();
+        far.GetComponent<UnityEngine.AI.NavMeshAgent>().speed = 0;
+        TowerEnemy foe = Foe(0, 30);
+        TowerRobot near = Object.Instantiate(prefab, new Vector3(0, 0, 29), Quaternion.identity).GetComponent<TowerRobot>();
+        Play.Do("wait 0.1");
+        Assert.True(near.transform == TowerEnemy.Enemy, "enemies go for the robot that touches them, not one 40 off");
+        // No enemy left: the foe goes, no more spawn, and the fakes that keep the count leave too.
+        Object.Destroy(foe.gameObject);
+        TowerSpawn.currentTime = 10000f;
+        TowerWave.numOfEnemy = 10;
+        Play.Do("wait 0.1");
+        Assert.Null(GameObject.FindGameObjectWithTag("Enemy"));
+        near.TakeDamage(1000);
+        Play.Do("wait 1.1");
+        Assert.Equal(1, Play.Count("TowerRobot(Clone)"));
+        Assert.Equal(1, Play.Count("TowerExplode(Clone)"));
         Assert.Empty(World.Errors);
     }
 
