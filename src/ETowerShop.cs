@@ -142,11 +142,15 @@ public class ETowerShop : MonoBehaviour
         txt1.text = s1.ToString() + " MSG  LV:" + lv1.ToString();
         txt2.text = s2.ToString() + " MSG  LV:" + lv2.ToString();
         txt3.text = s3.ToString() + " MSG  LV:" + lv3.ToString();
+        txt4.text = s4.ToString() + " MSG  LV:" + lv4.ToString();
         txt5.text = s5.ToString() + " MSG  LV:" + lv5.ToString();
+        spawnSpd.text = spawnSpdco.ToString() + " MSG  LV:" + spawnSpdLv.ToString();
+        bombSpd.text = bombSpdco.ToString() + " MSG  LV:" + bombSpdLv.ToString();
         exatk.text = exatkco.ToString() + " MSG  LV:" + exatkLv.ToString();
         exw.text = exwco.ToString() + " MSG  LV:" + exwLv.ToString();
         energyAtkTxt.text = energyAtkCo.ToString() + " MSG  LV:" + energyAtkLv.ToString();
         shockTimeTxt.text = shockTimeCo.ToString() + " MSG  LV:" + shockTimeLv.ToString();
+        energySpdTxt.text = energySpdCo.ToString() + " MSG  LV:" + energySpdLv.ToString();
         energyRangeTxt.text = energyRangeCo.ToString() + " MSG  LV:" + energyRangeLv.ToString();
         ExtraHpTxt.text = ExtraHpCo.ToString() + " MSG  LV:" + ExtraHpLv.ToString();
     }
@@ -171,7 +175,8 @@ public class ETowerShop : MonoBehaviour
         energySpdExCo = energySpdCo / 2;
         energyRangeExCo = energyRangeCo / 2;
         // Extra health uses the full price as its step, so its price doubles: 5000, 10000, 20000.
-        ExtraHpExCo = ExtraHpCo;
+        // The step is taken from the capped price, as the cap below comes after it.
+        ExtraHpExCo = ExtraHpCo > 999999999 ? 999999999 : ExtraHpCo;
         // Visibility is reapplied every frame from the static flags, so a purchase shows the
         // weapon on the next frame.
         if (canShowAutoGun == 0)
@@ -254,6 +259,9 @@ public class ETowerShop : MonoBehaviour
         {
             MorePlayerGun.SetActive(true);
         }
+        UnlockExplodeBtn.SetActive(UnlockExplode == 0);
+        UnlockLaserBtn.SetActive(UnlockLaser == 0);
+        UnlockEnemyExplodeBtn.SetActive(UnlockEnemyExplode == 0);
         // Keeps prices bounded before the next purchase adds to them.
         StopExpansion();
     }
@@ -402,8 +410,8 @@ public class ETowerShop : MonoBehaviour
         if(TowerBank.BigBank - spawnSpdco >= 0)
         {
             // The missile launch interval starts at 10 and drops by 0.8 per level; the cap branch
-            // pins it to 1.
-            if(spawnBombSpd > 1)
+            // pins it to 1 where the next step would pass below it.
+            if(spawnBombSpd - 0.8f >= 1)
             {
                 spawnBombSpd -= 0.8f;
                 TowerBank.BigBank -= spawnSpdco;

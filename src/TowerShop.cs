@@ -148,6 +148,10 @@ public class TowerShop : MonoBehaviour
         energySpdLv = 1;
         energyRangeCo = 50;
         energyRangeLv = 1;
+        energyAtk = 10;
+        shockTime = 0.25f;
+        energySpd = 2.5f;
+        energyRange = 1;
         gunspdshouldcost = true;
         goBomb = true;
         dropBomb = true;
@@ -304,9 +308,9 @@ public class TowerShop : MonoBehaviour
     {
         if (TowerBank.Bank - spawnSpdco >= 0)
         {
-            // From 10 in steps of 0.8 the value goes 10, 9.2, and so on to 1.2, then about 0.4;
-            // the else branch then pins it to 1 on the next buy.
-            if (spawnBombSpd > 1f)
+            // From 10 in steps of 0.8 the value goes 10, 9.2, and so on to 1.2; a step that would
+            // pass below 1 is not taken, and the else branch pins it to 1 instead.
+            if (spawnBombSpd - 0.8f >= 1f)
             {
                 spawnBombSpd -= 0.8f;
                 TowerBank.Bank -= spawnSpdco;

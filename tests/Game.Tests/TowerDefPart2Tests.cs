@@ -119,6 +119,38 @@ public class TowerDefPart2Tests
     }
 
     [Fact]
+    public void BomberSpawnSpeedStopsAtItsFloorOfOneWithOneLastCharge()
+    {
+        Play.Start("TowerDef");
+        Play.Do("click TowerPause GetMoney");
+        for (int i = 0; i < 11; i++) Play.Do("click ETowerShop BomberSpawnSpeed");
+        Assert.Equal(1.2f, ETowerShop.spawnBombSpd, 4);
+        int big = TowerBank.BigBank, price = ETowerShop.spawnSpdco;
+        // A step of 0.8 would pass the floor: the press pins it to 1 and is charged once.
+        Play.Do("click ETowerShop BomberSpawnSpeed");
+        Assert.Equal(1f, ETowerShop.spawnBombSpd);
+        Assert.Equal(big - price, TowerBank.BigBank);
+        Assert.Equal("MAX", Play.Get<ETowerShop>("ETowerShop").spawnSpd.text);
+        Play.Do("click ETowerShop BomberSpawnSpeed");
+        Assert.Equal(1f, ETowerShop.spawnBombSpd);
+        Assert.Equal(big - price, TowerBank.BigBank);
+    }
+
+    [Fact]
+    public void AReplayStartsTheInRunEnergyUpgradesAfreshAndKeepsBoughtUnlocksOffTheShop()
+    {
+        Play.Start("TowerDef");
+        Play.Do("click TowerPause GetMoney", "click TowerShop EnergyTypeAtk", "click TowerShop ShockingTime", "click TowerShop EnergyShootSpd",
+            "click TowerShop EnergyShootRange", "click ETowerShop UnlockExplodeButton", "click ETowerShop UnlockLaserButton",
+            "click ETowerShop UnlockEnemyExplodeButton", "click PlayerTower Replay");
+        Assert.Equal(new float[] { 10, 0.25f, 2.5f, 1, 50, 1 }, new float[] { TowerShop.energyAtk, TowerShop.shockTime, TowerShop.energySpd,
+            TowerShop.energyRange, TowerShop.energyAtkCo, TowerShop.energyRangeLv });
+        ETowerShop shop = Play.Get<ETowerShop>("ETowerShop");
+        Assert.False(shop.UnlockExplodeBtn.activeSelf || shop.UnlockLaserBtn.activeSelf || shop.UnlockEnemyExplodeBtn.activeSelf);
+        Assert.True(shop.autogunbutton.activeSelf);
+    }
+
+    [Fact]
     public void LastingShopUpgradesChargeTheBigBankItsMenusOpenAndExitRunsTime()
     {
         Play.Start("TowerDef");
