@@ -13,14 +13,13 @@ public class Bomber : MonoBehaviour
         
 
         Destroy(gameObject, 7f);
-        // zs is static, so the speed of the most recently started bomber moves every bomber.
         zs = speed;
     }
 
     // Update is called once per frame
     void Update()
     {
-        transform.Translate(0, 0, zs * Time.deltaTime);
+        transform.Translate(0, 0, speed * Time.deltaTime);
         if(ETowerShop.UnlockLaser == 1)
         {
             Laser.SetActive(true);

@@ -9,7 +9,7 @@ public class ShopMenu : MonoBehaviour
     public GameObject shopMenuUI;
 
     /// <summary>
-    /// Tracks only toggles made with S; CloseMenu/OpenMenu called from UI buttons do not update it.
+    /// Taken from the panel on each S press, so a panel opened or closed by a UI button toggles right.
     /// </summary>
     private bool isOpenMenu;
     // Start is called before the first frame update
@@ -23,6 +23,7 @@ public class ShopMenu : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.S))
         {
+            isOpenMenu = shopMenuUI.activeSelf;
             if (isOpenMenu == false)
             {
                 OpenMenu();
