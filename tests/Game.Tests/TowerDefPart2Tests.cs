@@ -119,6 +119,38 @@ public class TowerDefPart2Tests
     }
 
     [Fact]
+    public void BomberSpawnSpeedStopsAtItsFloorOfOneWithOneLastCharge()
+    {
+        Play.Start("TowerDef");
+        Play.Do("click TowerPause GetMoney");
+        for (int i = 0; i < 11; i++) Play.Do("click ETowerShop BomberSpawnSpeed");
+        Assert.Equal(1.2f, ETowerShop.spawnBombSpd, 4);
+        int big = TowerBank.BigBank, price = ETowerShop.spawnSpdco;
+        // A step of 0.8 would pass the floor: the press pins it to 1 and is charged once.
+        Play.Do("click ETowerShop BomberSpawnSpeed");
+        Assert.Equal(1f, ETowerShop.spawnBombSpd);
+        Assert.Equal(big - price, TowerBank.BigBank);
+        Assert.Equal("MAX", Play.Get<ETowerShop>("ETowerShop").spawnSpd.text);
+        Play.Do("click ETowerShop BomberSpawnSpeed");
+        Assert.Equal(1f, ETowerShop.spawnBombSpd);
+        Assert.Equal(big - price, TowerBank.BigBank);
+    }
+
+    [Fact]
+    public void AReplayStartsTheInRunEnergyUpgradesAfreshAndKeepsBoughtUnlocksOffTheShop()
+    {
+        Play.Start("TowerDef");
+        Play.Do("click TowerPause GetMoney", "click TowerShop EnergyTypeAtk", "click TowerShop ShockingTime", "click TowerShop EnergyShootSpd",
+            "click TowerShop EnergyShootRange", "click ETowerShop UnlockExplodeButton", "click ETowerShop UnlockLaserButton",
+            "click ETowerShop UnlockEnemyExplodeButton", "click PlayerTower Replay");
+        Assert.Equal(new float[] { 10, 0.25f, 2.5f, 1, 50, 1 }, new float[] { TowerShop.energyAtk, TowerShop.shockTime, TowerShop.energySpd,
+            TowerShop.energyRange, TowerShop.energyAtkCo, TowerShop.energyRangeLv });
+        ETowerShop shop = Play.Get<ETowerShop>("ETowerShop");
+        Assert.False(shop.UnlockExplodeBtn.activeSelf || shop.UnlockLaserBtn.activeSelf || shop.UnlockEnemyExplodeBtn.activeSelf);
+        Assert.True(shop.autogunbutton.activeSelf);
+    }
+
+    [Fact]
     public void LastingShopUpgradesChargeTheBigBankItsMenusOpenAndExitRunsTime()
     {
         Play.Start("TowerDef");
@@ -197,6 +229,18 @@ public class TowerDefPart2Tests
         Assert.True(Play.Find("AutoGun").transform.eulerAngles.z != 0);
         // Each gun fires every 0.5 s, the main gun's interval; the main gun fires the other way.
         Assert.True(foe.hp <= foe.maxHp - 40);
+        Assert.Empty(World.Errors);
+    }
+
+    [Fact]
+    public void AutoGunsTurnToTheEnemyInTheirRangeNotToOneFarOff()
+    {
+        Play.Start("TowerDef");
+        Play.Do("click TowerPause GetMoney", "click ETowerShop buyautogun");
+        Foe(0, -60);
+        Foe(-20, -20);
+        Play.Do("wait 2");
+        Assert.Equal(219f, Play.Find("autogun1").transform.eulerAngles.y, 0);
         Assert.Empty(World.Errors);
     }
 
@@ -296,6 +340,30 @@ public class TowerDefPart2Tests
         Play.Do("wait 0.1");
         Assert.Equal(0, Play.Count("TowerRobot(Clone)"));
         Assert.Equal(2, Play.Count("TowerExplode(Clone)"));
+        Assert.Empty(World.Errors);
+    }
+
+    [Fact]
+    public void EnemiesGoForTheRobotThatTouchesThemAndARobotDyingWithNoEnemyLeftStillLeavesItsBomb()
+    {
+        Play.Start("TowerDef");
+        GameObject prefab = Play.Get<ETowerShop>("ETowerShop").SpawnRobot.GetComponent<SpawnRobot>().Robot;
+        TowerRobot far = Object.Instantiate(prefab, new Vector3(40, 0, 0), Quaternion.identity).GetComponent<TowerRobot>();
+        far.GetComponent<UnityEngine.AI.NavMeshAgent>().speed = 0;
+        TowerEnemy foe = Foe(0, 30);
+        TowerRobot near = Object.Instantiate(prefab, new Vector3(0, 0, 29), Quaternion.identity).GetComponent<TowerRobot>();
+        Play.Do("wait 0.1");
+        Assert.True(near.transform == TowerEnemy.Enemy, "enemies go for the robot that touches them, not one 40 off");
+        // No enemy left: the foe goes, no more spawn, and the fakes that keep the count leave too.
+        Object.Destroy(foe.gameObject);
+        TowerSpawn.currentTime = 10000f;
+        TowerWave.numOfEnemy = 10;
+        Play.Do("wait 0.1");
+        Assert.Null(GameObject.FindGameObjectWithTag("Enemy"));
+        near.TakeDamage(1000);
+        Play.Do("wait 1.1");
+        Assert.Equal(1, Play.Count("TowerRobot(Clone)"));
+        Assert.Equal(1, Play.Count("TowerExplode(Clone)"));
         Assert.Empty(World.Errors);
     }
 
