@@ -26,10 +26,14 @@ public class LancePlayer : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Hp and dead are static and nothing else resets them, so a new fighter would carry a past
-        // death into the next visit. It starts alive with full hp, and MaxHp takes that hp.
-        hp = maxHp;
-        dead = false;
+        // Hp and dead are static, so a new fighter would carry a past death into the next visit:
+        // a dead one comes back alive with full hp. MaxHp takes the current static hp at spawn. If
+        // hp is already lowered, the health bar's maximum shrinks to match.
+        if (dead)
+        {
+            hp = maxHp;
+            dead = false;
+        }
         MaxHp = hp;
     }
 
