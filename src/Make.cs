@@ -327,6 +327,7 @@ public class Make : MonoBehaviour
                 bwallui.SetActive(true);
                 Instantiate(walll, wallPo.transform.position, wallPo.transform.rotation);
                 Resoure.x = Resoure.x - 20;
+                Resoure.txt.text = ("資源數:" + Resoure.x.ToString());
                 havewall = true;
                 // Shows a fixed 1000 rather than reading Wall.hp, so this number has to match the
                 // new wall's starting durability.
@@ -339,6 +340,7 @@ public class Make : MonoBehaviour
             {
                 Wall.hp = Wall.hp + 500;
                 Resoure.x = Resoure.x - 20;
+                Resoure.txt.text = ("資源數:" + Resoure.x.ToString());
                 WallHp.txt.text = ("城墻耐久:" + Wall.hp.ToString());
             }
         }

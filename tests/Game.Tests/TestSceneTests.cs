@@ -109,12 +109,14 @@ public class TestSceneTests
         Play.Do("click Make wall");
         Assert.Equal(1, Play.Count("Wall(Clone)"));
         Assert.Equal("城墻耐久:1000", Label("WallHp"));
+        Assert.Equal("資源數:25", Label("NumOfResource"));
         Assert.Null(Play.Find("Make.wallUI"));
         Assert.NotNull(Play.Find("Make.bwallui"));
         Play.Do("click Make wall");
         Assert.Equal(1500f, Wall.hp);
         Assert.Equal("城墻耐久:1500", Label("WallHp"));
         Assert.Equal(5f, Resoure.x);
+        Assert.Equal("資源數:5", Label("NumOfResource"));
         Assert.Equal(1, Play.Count("Wall(Clone)"));
 
         // The AI's soldier charges the Home through the wall, which hits back.
