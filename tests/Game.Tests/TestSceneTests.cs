@@ -229,7 +229,7 @@ public class TestSceneTests
         Assert.Equal(0, Play.Count("FakeTarget(Clone)"));
         EHome.soldier = 0;
         Play.Do("wait 0.1");
-        Assert.True(Play.Count("EFakeTarget(Clone)") >= 1);
+        Assert.Equal(1, Play.Count("EFakeTarget(Clone)"));
         EHome.soldier = 1;
         Play.Do("wait 0.1");
         Assert.Equal(0, Play.Count("EFakeTarget(Clone)"));
