@@ -30,7 +30,11 @@ public class ESoldier : MonoBehaviour
         //抓導航器
         pathfinder = GetComponent<NavMeshAgent>();
         //抓敵人目標
-        Enemy = GameObject.FindGameObjectWithTag("PlayU").transform;
+        GameObject playU = GameObject.FindGameObjectWithTag("PlayU");
+        if (playU != null)
+        {
+            Enemy = playU.transform;
+        }
         //抓敵人基地
         EnemyHome = GameObject.FindGameObjectWithTag("Home").transform;
         //抓集合點
@@ -98,12 +102,12 @@ public class ESoldier : MonoBehaviour
         //概率去打敵人目標與打敵人基地
         rnum = Random.Range(1, 7);
         // rnum is 1 to 6, so there is a 50 percent chance each tick of targeting a unit and 50
-        // percent of targeting the base.
-        if (rnum < 4)
+        // percent of targeting the base; with no unit left, the base.
+        GameObject playU = GameObject.FindGameObjectWithTag("PlayU");
+        if (rnum < 4 && playU != null)
         {
-            // The target is looked up again by tag every 0.05 seconds. If no object has the tag,
-            // .transform throws.
-            Enemy = GameObject.FindGameObjectWithTag("PlayU").transform;
+            // The target is looked up again by tag every 0.05 seconds.
+            Enemy = playU.transform;
             pathfinder.SetDestination(Enemy.position);
         }
         else

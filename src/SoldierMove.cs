@@ -27,10 +27,14 @@ public class SoldierMove : MonoBehaviour
     void Start()
     {
         
-        // Start needs objects tagged EnemyU, EHome, gatherpo and Home. If a tag finds nothing, the
-        // null result makes the .transform access throw.
+        // Start needs objects tagged EHome, gatherpo and Home. If a tag finds nothing, the null
+        // result makes the .transform access throw. With no EnemyU left, Enemy waits for one.
         pathfinder = GetComponent<NavMeshAgent>();
-        Enemy = GameObject.FindGameObjectWithTag("EnemyU").transform;
+        GameObject enemy = GameObject.FindGameObjectWithTag("EnemyU");
+        if (enemy != null)
+        {
+            Enemy = enemy.transform;
+        }
         EnemyHome = GameObject.FindGameObjectWithTag("EHome").transform;
         gatherpo = GameObject.FindGameObjectWithTag("gatherpo").transform ;
         home = GameObject.FindGameObjectWithTag("Home").transform ;
@@ -41,8 +45,12 @@ public class SoldierMove : MonoBehaviour
     void Update()
     {
         // The reference is looked up again every frame, so it follows whichever object tagged
-        // EnemyU currently exists.
-        Enemy = GameObject.FindGameObjectWithTag("EnemyU").transform;
+        // EnemyU currently exists; with none, it stays as it was.
+        GameObject enemy = GameObject.FindGameObjectWithTag("EnemyU");
+        if (enemy != null)
+        {
+            Enemy = enemy.transform;
+        }
         if (Input.GetKeyDown(KeyCode.A))
             {
                 pathfinder.SetDestination(gatherpo.position);
@@ -144,8 +152,12 @@ public class SoldierMove : MonoBehaviour
     /// InvokeRepeating calls this by its string name, so renaming the method breaks that call.
     /// </summary>
     void smove(){
-          Enemy = GameObject.FindGameObjectWithTag("EnemyU").transform;
-          pathfinder.SetDestination(Enemy.position);
+          GameObject enemy = GameObject.FindGameObjectWithTag("EnemyU");
+          if (enemy != null)
+          {
+              Enemy = enemy.transform;
+              pathfinder.SetDestination(Enemy.position);
+          }
     }
     public void back(){
         pathfinder.SetDestination(gatherpo.position);

@@ -218,6 +218,26 @@ public class TestSceneTests
     }
 
     [Fact]
+    public void WithNoUnitLeftOnTheOtherSideOrdersAndNewUnitsStillWork()
+    {
+        // The AI's units are all dead before its next recruit.
+        Play.Start("TestScene");
+        Object.Destroy(Play.Find("ESoldier"));
+        Play.Do("wait 0.1", "key D");
+        Assert.Equal(Play.Find("EHome").transform.position, Destination("SoldierMove"));
+        Play.Do("click Make MakeS", "key S", "wait 1.1");
+        Assert.Equal(Play.Find("gatherpo").transform.position, Destination("SoldierMove(Clone)"));
+        Assert.Empty(World.Errors);
+
+        // The player's units are all dead when the AI recruits.
+        Play.Start("TestScene");
+        Object.Destroy(Play.Find("SoldierMove"));
+        Play.Do("wait 6");
+        Assert.Equal(Play.Find("egatherPo").transform.position, Destination("ESoldier(Clone)"));
+        Assert.Empty(World.Errors);
+    }
+
+    [Fact]
     public void RoadblocksStandInWhileAnArmyHasNoSoldiers()
     {
         Play.Start("TestScene");
