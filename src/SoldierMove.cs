@@ -60,7 +60,8 @@ public class SoldierMove : MonoBehaviour
         else if (Input.GetKeyDown(KeyCode.S))
             {
                 // Retargets the current enemy once per second. It keeps going until CancelInvoke,
-                // which the A and D orders call.
+                // which the A and D orders call; a press again starts it afresh, not twice.
+                CancelInvoke();
                 InvokeRepeating("smove", 0, 1);
                 Debug.Log("Go find enemy");
             }
@@ -72,8 +73,8 @@ public class SoldierMove : MonoBehaviour
                 CancelInvoke();
             }
         // The flags stay true until another button clears them, so the matching branch runs on
-        // every frame.
-        if (gete)
+        // every frame; the attack order starts its retargeting only once.
+        if (gete && !IsInvoking("smove"))
             {
                 InvokeRepeating("smove", 0, 1);
             }

@@ -218,6 +218,30 @@ public class TestSceneTests
     }
 
     [Fact]
+    public void AnAttackOrderReaimsOnceASecondHoweverLongItStandsOrOftenItIsGiven()
+    {
+        Play.Start("TestScene");
+        // The enemy walks, so each re-aim shows as a new destination.
+        ESoldier.move = true;
+        Play.Do("key S", "wait 0.3", "key S", "wait 0.3", "key S", "wait 0.1");
+        Assert.Equal(1, ReaimsInASecond());
+        Play.Do("key A", "click MoveButton getE", "wait 0.1");
+        Assert.Equal(1, ReaimsInASecond());
+    }
+
+    static int ReaimsInASecond()
+    {
+        int reaims = 0;
+        for (int frame = 0; frame < 50; frame++)
+        {
+            Vector3 before = Destination("SoldierMove");
+            Play.Do("wait 0.02");
+            if (Destination("SoldierMove") != before) reaims++;
+        }
+        return reaims;
+    }
+
+    [Fact]
     public void WithNoUnitLeftOnTheOtherSideOrdersAndNewUnitsStillWork()
     {
         // The AI's units are all dead before its next recruit.
