@@ -40,7 +40,12 @@ public class EGuard : MonoBehaviour
     {
 
         // esnum is subtracted from EHome.soldier on death. It should equal the amount this unit
-        // added to that count when it spawned.
+        // added to that count when it spawned. A guard already dead this frame (Destroy waits for
+        // the frame's end) takes no more hits.
+        if (hp <= 0f)
+        {
+            return;
+        }
         hp -= hit;
         if (hp <= 0f)
         {

@@ -65,7 +65,11 @@ public class ESoldier : MonoBehaviour
     }
     public void TakeDamage(int hit)
     {
-
+        // A unit already dead this frame (Destroy waits for the frame's end) takes no more hits.
+        if (hp <= 0f)
+        {
+            return;
+        }
         hp -= hit;
         if (hp <= 0f)
         {

@@ -36,7 +36,11 @@ public class Guard : MonoBehaviour
 
     public void TakeDamage(int hit)
     {
-
+        // A guard already dead this frame (Destroy waits for the frame's end) takes no more hits.
+        if (hp <= 0)
+        {
+            return;
+        }
         hp -= hit;
         if (hp <= 0)
         {

@@ -103,7 +103,12 @@ public class SoldierMove : MonoBehaviour
     public void TakeDamage(int hit)
     {  
         // hp can drop below zero before it is clamped. With 300 hp and hits of 10, the thirtieth
-        // hit kills. The shared count loses soldierNum and is floored at 0.
+        // hit kills. The shared count loses soldierNum and is floored at 0. A soldier already dead
+        // this frame (Destroy waits for the frame's end) takes no more hits.
+        if (hp <= 0)
+        {
+            return;
+        }
         hp -= hit;
         if (hp <= 0)
         {   

@@ -262,6 +262,30 @@ public class TestSceneTests
     }
 
     [Fact]
+    public void AUnitStruckByManyAtOnceDiesOnceAndLowersItsArmyOnce()
+    {
+        // Six soldiers charge together from the rally point into the AI's gathered army.
+        Play.Start("TestScene", 2);
+        Play.Do("click Make MakeMS", "wait 5", "key S", "wait 11");
+        foreach (GameObject go in World.Objects)
+        {
+            if (go.GetComponent<ESoldier>() != null) go.GetComponent<ESoldier>().hp = 10;
+            if (go.GetComponent<EGuard>() != null) go.GetComponent<EGuard>().hp = 10;
+        }
+        Play.Get<SoldierMove>("SoldierMove").hp = 10;
+        Play.Do("wait 3");
+        Assert.Null(Play.Find("SoldierMove"));
+        Assert.Equal(5f, Soldier.x);
+        int army = 0;
+        foreach (GameObject go in World.Objects)
+        {
+            if (go.GetComponent<ESoldier>() != null) army += go.GetComponent<ESoldier>().esnum;
+            if (go.GetComponent<EGuard>() != null) army += go.GetComponent<EGuard>().esnum;
+        }
+        Assert.Equal(army, EHome.soldier);
+    }
+
+    [Fact]
     public void RoadblocksStandInWhileAnArmyHasNoSoldiers()
     {
         Play.Start("TestScene");
