@@ -232,13 +232,13 @@ public class EHome : MonoBehaviour
         //概率為25%
         else if(rmove > 70 && rmove < 96)
         {
-            //如果資源小於10則生農民，否則會隨機在五個路線上生兵
-            if (EResoure < 10)
+            //如果資源小於20則生農民，否則會隨機在五個路線上生兵
+            if (EResoure < 20)
             {
                 Instantiate(Farmer, InPo.transform.position, InPo.transform.rotation);
                 mi++;
             }
-            else if (EResoure >= 10)
+            else if (EResoure >= 20)
             {
                 //生十個兵十個人口,並且產生軍隊道
                 rnum = Random.Range(1, 6);

@@ -36,10 +36,8 @@ public class Farmer : MonoBehaviour
     void OnTriggerEnter(Collider collision)
     {
         //當碰到礦場時開始採集資源
-        if (collision.gameObject.GetComponent<Mine>() != null)
+        if (collision.gameObject.GetComponent<Mine>() != null && !IsInvoking("mineder"))
         {
-            // Touching the mine again starts one more repeating call, which doubles the income
-            // rate.
             InvokeRepeating("mineder", 0, rate);
         }
     }

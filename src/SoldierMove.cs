@@ -151,7 +151,7 @@ public class SoldierMove : MonoBehaviour
                 
     }
     public void getE(bool gete){
-        gete = true;
+        SoldierMove.gete = true;
         Debug.Log("Hi!");
     }
     /// <summary>
