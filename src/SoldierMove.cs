@@ -27,10 +27,14 @@ public class SoldierMove : MonoBehaviour
     void Start()
     {
         
-        // Start needs objects tagged EnemyU, EHome, gatherpo and Home. If a tag finds nothing, the
-        // null result makes the .transform access throw.
+        // Start needs objects tagged EHome, gatherpo and Home. If a tag finds nothing, the null
+        // result makes the .transform access throw. With no EnemyU left, Enemy waits for one.
         pathfinder = GetComponent<NavMeshAgent>();
-        Enemy = GameObject.FindGameObjectWithTag("EnemyU").transform;
+        GameObject enemy = GameObject.FindGameObjectWithTag("EnemyU");
+        if (enemy != null)
+        {
+            Enemy = enemy.transform;
+        }
         EnemyHome = GameObject.FindGameObjectWithTag("EHome").transform;
         gatherpo = GameObject.FindGameObjectWithTag("gatherpo").transform ;
         home = GameObject.FindGameObjectWithTag("Home").transform ;
@@ -41,8 +45,12 @@ public class SoldierMove : MonoBehaviour
     void Update()
     {
         // The reference is looked up again every frame, so it follows whichever object tagged
-        // EnemyU currently exists.
-        Enemy = GameObject.FindGameObjectWithTag("EnemyU").transform;
+        // EnemyU currently exists; with none, it stays as it was.
+        GameObject enemy = GameObject.FindGameObjectWithTag("EnemyU");
+        if (enemy != null)
+        {
+            Enemy = enemy.transform;
+        }
         if (Input.GetKeyDown(KeyCode.A))
             {
                 pathfinder.SetDestination(gatherpo.position);
@@ -52,7 +60,8 @@ public class SoldierMove : MonoBehaviour
         else if (Input.GetKeyDown(KeyCode.S))
             {
                 // Retargets the current enemy once per second. It keeps going until CancelInvoke,
-                // which the A and D orders call.
+                // which the A and D orders call; a press again starts it afresh, not twice.
+                CancelInvoke();
                 InvokeRepeating("smove", 0, 1);
                 Debug.Log("Go find enemy");
             }
@@ -64,8 +73,8 @@ public class SoldierMove : MonoBehaviour
                 CancelInvoke();
             }
         // The flags stay true until another button clears them, so the matching branch runs on
-        // every frame.
-        if (gete)
+        // every frame; the attack order starts its retargeting only once.
+        if (gete && !IsInvoking("smove"))
             {
                 InvokeRepeating("smove", 0, 1);
             }
@@ -94,7 +103,12 @@ public class SoldierMove : MonoBehaviour
     public void TakeDamage(int hit)
     {  
         // hp can drop below zero before it is clamped. With 300 hp and hits of 10, the thirtieth
-        // hit kills. The shared count loses soldierNum and is floored at 0.
+        // hit kills. The shared count loses soldierNum and is floored at 0. A soldier already dead
+        // this frame (Destroy waits for the frame's end) takes no more hits.
+        if (hp <= 0)
+        {
+            return;
+        }
         hp -= hit;
         if (hp <= 0)
         {   
@@ -137,15 +151,19 @@ public class SoldierMove : MonoBehaviour
                 
     }
     public void getE(bool gete){
-        gete = true;
+        SoldierMove.gete = true;
         Debug.Log("Hi!");
     }
     /// <summary>
     /// InvokeRepeating calls this by its string name, so renaming the method breaks that call.
     /// </summary>
     void smove(){
-          Enemy = GameObject.FindGameObjectWithTag("EnemyU").transform;
-          pathfinder.SetDestination(Enemy.position);
+          GameObject enemy = GameObject.FindGameObjectWithTag("EnemyU");
+          if (enemy != null)
+          {
+              Enemy = enemy.transform;
+              pathfinder.SetDestination(Enemy.position);
+          }
     }
     public void back(){
         pathfinder.SetDestination(gatherpo.position);

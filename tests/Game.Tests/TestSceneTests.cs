@@ -109,12 +109,14 @@ public class TestSceneTests
         Play.Do("click Make wall");
         Assert.Equal(1, Play.Count("Wall(Clone)"));
         Assert.Equal("城墻耐久:1000", Label("WallHp"));
+        Assert.Equal("資源數:25", Label("NumOfResource"));
         Assert.Null(Play.Find("Make.wallUI"));
         Assert.NotNull(Play.Find("Make.bwallui"));
         Play.Do("click Make wall");
         Assert.Equal(1500f, Wall.hp);
         Assert.Equal("城墻耐久:1500", Label("WallHp"));
         Assert.Equal(5f, Resoure.x);
+        Assert.Equal("資源數:5", Label("NumOfResource"));
         Assert.Equal(1, Play.Count("Wall(Clone)"));
 
         // The AI's soldier charges the Home through the wall, which hits back.
@@ -216,6 +218,74 @@ public class TestSceneTests
     }
 
     [Fact]
+    public void AnAttackOrderReaimsOnceASecondHoweverLongItStandsOrOftenItIsGiven()
+    {
+        Play.Start("TestScene");
+        // The enemy walks, so each re-aim shows as a new destination.
+        ESoldier.move = true;
+        Play.Do("key S", "wait 0.3", "key S", "wait 0.3", "key S", "wait 0.1");
+        Assert.Equal(1, ReaimsInASecond());
+        Play.Do("key A", "click MoveButton getE", "wait 0.1");
+        Assert.Equal(1, ReaimsInASecond());
+    }
+
+    static int ReaimsInASecond()
+    {
+        int reaims = 0;
+        for (int frame = 0; frame < 50; frame++)
+        {
+            Vector3 before = Destination("SoldierMove");
+            Play.Do("wait 0.02");
+            if (Destination("SoldierMove") != before) reaims++;
+        }
+        return reaims;
+    }
+
+    [Fact]
+    public void WithNoUnitLeftOnTheOtherSideOrdersAndNewUnitsStillWork()
+    {
+        // The AI's units are all dead before its next recruit.
+        Play.Start("TestScene");
+        Object.Destroy(Play.Find("ESoldier"));
+        Play.Do("wait 0.1", "key D");
+        Assert.Equal(Play.Find("EHome").transform.position, Destination("SoldierMove"));
+        Play.Do("click Make MakeS", "key S", "wait 1.1");
+        Assert.Equal(Play.Find("gatherpo").transform.position, Destination("SoldierMove(Clone)"));
+        Assert.Empty(World.Errors);
+
+        // The player's units are all dead when the AI recruits.
+        Play.Start("TestScene");
+        Object.Destroy(Play.Find("SoldierMove"));
+        Play.Do("wait 6");
+        Assert.Equal(Play.Find("egatherPo").transform.position, Destination("ESoldier(Clone)"));
+        Assert.Empty(World.Errors);
+    }
+
+    [Fact]
+    public void AUnitStruckByManyAtOnceDiesOnceAndLowersItsArmyOnce()
+    {
+        // Six soldiers charge together from the rally point into the AI's gathered army.
+        Play.Start("TestScene", 2);
+        Play.Do("click Make MakeMS", "wait 5", "key S", "wait 11");
+        foreach (GameObject go in World.Objects)
+        {
+            if (go.GetComponent<ESoldier>() != null) go.GetComponent<ESoldier>().hp = 10;
+            if (go.GetComponent<EGuard>() != null) go.GetComponent<EGuard>().hp = 10;
+        }
+        Play.Get<SoldierMove>("SoldierMove").hp = 10;
+        Play.Do("wait 3");
+        Assert.Null(Play.Find("SoldierMove"));
+        Assert.Equal(5f, Soldier.x);
+        int army = 0;
+        foreach (GameObject go in World.Objects)
+        {
+            if (go.GetComponent<ESoldier>() != null) army += go.GetComponent<ESoldier>().esnum;
+            if (go.GetComponent<EGuard>() != null) army += go.GetComponent<EGuard>().esnum;
+        }
+        Assert.Equal(army, EHome.soldier);
+    }
+
+    [Fact]
     public void RoadblocksStandInWhileAnArmyHasNoSoldiers()
     {
         Play.Start("TestScene");
@@ -227,7 +297,7 @@ public class TestSceneTests
         Assert.Equal(0, Play.Count("FakeTarget(Clone)"));
         EHome.soldier = 0;
         Play.Do("wait 0.1");
-        Assert.True(Play.Count("EFakeTarget(Clone)") >= 1);
+        Assert.Equal(1, Play.Count("EFakeTarget(Clone)"));
         EHome.soldier = 1;
         Play.Do("wait 0.1");
         Assert.Equal(0, Play.Count("EFakeTarget(Clone)"));
