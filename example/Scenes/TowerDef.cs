@@ -4,9 +4,9 @@ using UnityEngine.AI;
 public static partial class Scenes
 {
     /// <summary>
-    /// The tower defence scene, part 1: the tower at the centre with its HUD, cameras and gun, the
-    /// banks and the wave clock, spawners 60 units off (beyond the enemies' 52-unit immunity), an air
-    /// wall ring beyond them, the pause and shop menus, and the fake-enemy keeper. Part 2 adds to it.
+    /// The tower defence scene: the tower at the centre with its HUD, cameras and gun, the banks and
+    /// the wave clock, spawners 60 units off (beyond the enemies' 52-unit immunity), an air wall ring
+    /// beyond them, the pause and shop menus, and the fake-enemy keeper; then the shops and weapons.
     /// </summary>
     public static void TowerDef()
     {
@@ -68,7 +68,7 @@ public static partial class Scenes
         tower.shopmenu = shop.shopMenuUI;
         Build.Fill(tower);
 
-        TowerDefPart2();
+        TowerDefShopsAndWeapons();
     }
 
     /// <summary>An enemy prefab: the Nth is stronger, hits harder and pays more than the one before.</summary>

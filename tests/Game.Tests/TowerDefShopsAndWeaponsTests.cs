@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class TowerDefPart2Tests
+public class TowerDefShopsAndWeaponsTests
 {
     static readonly string[] InRun = { "bulletspeed", "bulletpower", "bulletcross", "gunspeed", "shieldAtk", "shieldHp", "BomberSpawnSpeed",
         "BombDropSpeed", "ExplodeDamage", "ExplodeRange", "EnergyTypeAtk", "ShockingTime", "EnergyShootSpd", "EnergyShootRange" };

@@ -6,12 +6,13 @@ using UnityEngine.UI;
 public static partial class Scenes
 {
     /// <summary>
-    /// Part 2 of the tower defence scene: the in-run shop (its labels in the S shop panel), the lasting
-    /// shop (its upgrade menu in the same panel, the weapon menu and buy buttons under it), the weapons on
-    /// the tower, each hidden until bought, save and load, and the boss spawner at the middle spawner.
+    /// The tower defence scene's shops and weapons: the in-run shop (its labels in the S shop panel),
+    /// the lasting shop (its upgrade menu in the same panel, the weapon menu and buy buttons under it),
+    /// the weapons on the tower, each hidden until bought, save and load, and the boss spawner at the
+    /// middle spawner.
     /// The ground is a huge sphere below the field, so that bombs and missiles burst where they land.
     /// </summary>
-    static void TowerDefPart2()
+    static void TowerDefShopsAndWeapons()
     {
         GameObject tower = GameObject.Find("PlayerTower");
         GameObject bullet = GameObject.Find("TowerGun").GetComponent<TowerGun>().gunbullet;
