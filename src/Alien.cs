@@ -6,7 +6,7 @@ using UnityEngine;
 public class Alien : MonoBehaviour
 {
     UnityEngine.AI.NavMeshAgent pathfinder;
-    public float hp = 300f;
+    public float hp = maxHp;
     public const float maxHp = 300f;
 
     public int luck;

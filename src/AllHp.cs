@@ -6,7 +6,7 @@ using UnityEngine;
 public class AllHp : MonoBehaviour
 {
     //生命值系統
-    public static float hp = 1f;
+    public static float hp = maxHp;
     public const float maxHp = 1f;
     // Start is called before the first frame update
     void Start()

@@ -6,7 +6,7 @@ using UnityEngine;
 public class Ball : MonoBehaviour
 {
     //生命值
-    public float hp = 1f;
+    public float hp = maxHp;
     public const float maxHp = 1f;
     public Rigidbody rb;
     //炸彈下降

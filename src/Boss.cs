@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class Boss : MonoBehaviour
 {
-    public float hp = 300f;
+    public float hp = maxHp;
     public const float maxHp = 300f;
     // Destroy waits for the frame's end, so more hits can come in the frame of the death.
     bool dead;

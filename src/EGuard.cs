@@ -6,7 +6,7 @@ using UnityEngine.AI;
 /// </summary>
 public class EGuard : MonoBehaviour
 {
-    public float hp = 120f;
+    public float hp = maxHp;
     public const float maxHp = 120f;
     public int atk = 10;
     //導航器

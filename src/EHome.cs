@@ -10,7 +10,7 @@ public class EHome : MonoBehaviour
     //win畫面
     public GameObject WinMenuUI;
     //生命值系統
-    public static float hp = 3000f;
+    public static float hp = maxHp;
     public const float maxHp = 3000f;
     //攻擊力
     public int atk = 50;

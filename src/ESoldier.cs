@@ -10,7 +10,7 @@ public class ESoldier : MonoBehaviour
     private Transform Enemy, EnemyHome;
     public float speed = 1f;
     public const float maxHp = 300f;
-    public float hp = 300f;
+    public float hp = maxHp;
     public int atk = 10;
     //導航器
     private NavMeshAgent pathfinder;

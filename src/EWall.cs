@@ -6,7 +6,7 @@ using UnityEngine;
 public class EWall : MonoBehaviour
 {
     public int atk = 50;
-    public static float hp = 1000f;
+    public static float hp = maxHp;
     public const float maxHp = 1000f;
     // Start is called before the first frame update
     void Start()

@@ -8,7 +8,7 @@ public class EnemyAiMove : MonoBehaviour
 {
     private NavMeshAgent pathfinder;
     public const float maxHp = 300;
-    public float hp =300;
+    public float hp =maxHp;
     public Transform po0;
     public Transform po1;
     public Transform po2;

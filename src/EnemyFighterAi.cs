@@ -9,7 +9,7 @@ public class EnemyFighterAi : MonoBehaviour
     private NavMeshAgent pathfinder;
     private Transform Enemy;
     public const float maxHp = 30;
-    public float hp = 30;
+    public float hp = maxHp;
     public GameObject upItem;
     public GameObject hpItem;
     public int luck;

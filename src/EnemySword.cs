@@ -8,7 +8,7 @@ public class EnemySword : MonoBehaviour
 {
     UnityEngine.AI.NavMeshAgent pathfinder;
     Transform Enemy;
-    public float hp = 30f;
+    public float hp = maxHp;
     public float view = 5f;
     public const float maxHp = 30f;
     // Start is called before the first frame update

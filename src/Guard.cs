@@ -7,7 +7,7 @@ using UnityEngine.AI;
 /// </summary>
 public class Guard : MonoBehaviour
 {
-    public float hp = 120;
+    public float hp = maxHp;
     public int atk = 10;
     public const float maxHp = 120;
 

@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 public class Home : MonoBehaviour
 {
     
-    public static float hp = 3000;
+    public static float hp = maxHp;
     public int atk = 50;
     public const float maxHp = 3000;
     public GameObject LoseMenuUI;

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 public class HomeHp : MonoBehaviour
 {
     //主城的耐久
-    public static float x = 3000;
+    public static float x = Home.maxHp;
 
     //主城耐久的文字
     public static Text txt;
@@ -14,7 +14,7 @@ public class HomeHp : MonoBehaviour
     void Start()
     {
         // Reset here because static fields keep their value between scene loads.
-        x = 3000;
+        x = Home.maxHp;
         // Requires a UI object named "HomeHp" with a Text component.
         txt = GameObject.Find("HomeHp").GetComponent<Text>();
         txt.text = ("主城耐久:" + x.ToString());

@@ -9,7 +9,7 @@ public class LancePlayer : MonoBehaviour
 {
     public int speed = 120;
     public int walkspeed = 5;
-    public static float hp = 3000f;
+    public static float hp = maxHp;
     public const float maxHp = 3000f;
     public static bool dead = false;
     public static float MaxHp;

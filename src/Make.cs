@@ -329,9 +329,8 @@ public class Make : MonoBehaviour
                 Resoure.x = Resoure.x - 20;
                 Resoure.txt.text = ("資源數:" + Resoure.x.ToString());
                 havewall = true;
-                // Shows a fixed 1000 rather than reading Wall.hp, so this number has to match the
-                // new wall's starting durability.
-                WallHp.txt.text = ("城墻耐久:" + 1000.ToString());
+                // Shows the new wall's starting durability rather than reading Wall.hp.
+                WallHp.txt.text = ("城墻耐久:" + Wall.maxHp.ToString());
             }
         }
         else if (havewall == true)

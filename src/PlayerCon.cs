@@ -8,7 +8,7 @@ public class PlayerCon : MonoBehaviour
 {
     public int speed = 10;
     public int walkspeed = 5;
-    public static float hp = 3000f;
+    public static float hp = maxHp;
     public const float maxHp = 3000f;
     public static bool dead = false;
     public static float MaxHp;

@@ -4,7 +4,7 @@ using UnityEngine.Events;
 
 public class Resoure : MonoBehaviour
 {
-    public static float x = 10;
+    public static float x = rx;
     public const float rx = 10;
     public static Text txt;
     // Start is called before the first frame update

@@ -13,7 +13,7 @@ public class SoldierMove : MonoBehaviour
     Transform gatherpo;
     Transform home;
     public float speed = 2f;
-    public float hp = 300;
+    public float hp = maxHp;
     public const float maxHp = 300;
     public int atk = 10;
     public float epos = 5;

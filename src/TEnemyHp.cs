@@ -6,7 +6,7 @@ using UnityEngine;
 public class TEnemyHp : MonoBehaviour
 {
     // Start is called before the first frame update
-    public float hp = 30f;
+    public float hp = maxHp;
     public const float maxHp = 30f;
 
     void Start()

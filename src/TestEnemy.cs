@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class TestEnemy : MonoBehaviour
 {
-    public static float hp = 30f;
+    public static float hp = maxHp;
     public const float maxHp = 30f;
     
     // Start is called before the first frame update

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class Think : MonoBehaviour
 {
-    public static float hp = 1;
+    public static float hp = maxHp;
     public const float maxHp = 1;
     public GameObject DrawMenuUI;
     // Start is called before the first frame update

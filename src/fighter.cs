@@ -9,7 +9,7 @@ public class fighter : MonoBehaviour
     /// hp and newgun are static so HPUI and pickups can reach them without a reference; seehp and
     /// seenewgun copy them for viewing in the Inspector.
     /// </summary>
-    public static float hp=3000;
+    public static float hp=maxHp;
     public  const float maxHp = 3000;
     public  float seehp;
     public Animator anim;
