@@ -45,7 +45,7 @@ public class Farmer : MonoBehaviour
     void mineder()
     {
         // Resoure.txt must be set before the first call, or this line throws.
-        Resoure.x += 1 * mine;
+        Resoure.x += mine;
         Resoure.txt.text = "資源數:" + Resoure.x.ToString();
     }
 }

@@ -50,7 +50,7 @@ public class TowerSpawn : MonoBehaviour
         invokeTime += Time.deltaTime;
         // The integer Random.Range excludes its upper bound, so this rolls 1–100 inclusive. It is
         // rolled every frame, but only the value at the tick is used.
-        willSpawn = Random.Range(0+1, 100+1);
+        willSpawn = Random.Range(1, 101);
 
         // A tick fires once the accumulated frame time reaches the interval. Resetting to 0 drops
         // any overshoot, so ticks drift slightly later than the exact interval.
@@ -59,7 +59,7 @@ public class TowerSpawn : MonoBehaviour
             // Spawn chance rises by one point per wave. At wave 1 a roll of 69 or more passes,
             // which is 32%. At wave 30 it is 61%. From wave 69 on, even a roll of 1 reaches 70, so
             // every tick spawns.
-            if(willSpawn+TowerWave.spawnWave >= 100 - 30)
+            if(willSpawn+TowerWave.spawnWave >= 70)
             {   
                 WillSpawn();
             }
@@ -75,14 +75,14 @@ public class TowerSpawn : MonoBehaviour
         // This one 1–100 roll is read both by the band selection below and by the Spawnwave table
         // it reaches. Ranges inside each table are inclusive at the top, so a range's width is its
         // percent chance.
-        randomSpawn = Random.Range(0+1, 100+1);
+        randomSpawn = Random.Range(1, 101);
         // Counted before the enemy is instantiated, and counted even when the chosen table creates
         // it.
         TowerWave.numOfEnemy++;
 
         // Each band of ten waves (1–10, 11–20, …) maps to one table. spawnWave starts at 1, so the
         // lower bound of the first band always holds.
-        if(TowerWave.spawnWave >= 01 && TowerWave.spawnWave < 11)
+        if(TowerWave.spawnWave >= 1 && TowerWave.spawnWave < 11)
         {
             Spawnwave1();
         }
