@@ -22,15 +22,15 @@ public class AirWall : MonoBehaviour
     void OnTriggerEnter(Collider collision)
     {
         
-        GameObject End = collision.gameObject;
+        GameObject other = collision.gameObject;
 
-        bullet bt = End.GetComponent<bullet>();
+        bullet bt = other.GetComponent<bullet>();
         if (bt != null)
         {
             bt.touch(1);
         }
 
-        Chasebullet cb = End.GetComponent<Chasebullet>();
+        Chasebullet cb = other.GetComponent<Chasebullet>();
         if (cb != null)
         {
             cb.touch(1);

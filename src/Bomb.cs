@@ -35,11 +35,11 @@ public class Bomb : MonoBehaviour
             eb.touch(atk);
         }
 
-        EnemyAiMove spa = other.GetComponent<EnemyAiMove>();
+        EnemyAiMove eam = other.GetComponent<EnemyAiMove>();
 
-        if (spa != null)
+        if (eam != null)
         {
-            spa.TakeDamage(atk);
+            eam.TakeDamage(atk);
         }
 
         boss2 bi = other.GetComponent<boss2>();

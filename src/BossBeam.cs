@@ -29,12 +29,12 @@ public class BossBeam : MonoBehaviour
             fb.TakeDamage(atk);
         }
 
-        bullet eb = other.GetComponent<bullet>();
+        bullet bt = other.GetComponent<bullet>();
 
-        if (eb != null)
+        if (bt != null)
         {
             // It also wears down the player's bullets inside it.
-            eb.touch(atk);
+            bt.touch(atk);
         }
     }
 }

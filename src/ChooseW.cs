@@ -18,10 +18,10 @@ public class ChooseW : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        List<GameObject> ppp = new List<GameObject>() { blueW, redW };
+        List<GameObject> fighters = new List<GameObject>() { blueW, redW };
         // wType is 1-based: 1 gives blueW and 2 gives redW. A value of 0, or anything above 2,
         // throws when indexing the list.
-        Instantiate(ppp[wType - 1], spawn.transform.position, spawn.transform.rotation);
+        Instantiate(fighters[wType - 1], spawn.transform.position, spawn.transform.rotation);
     }
 
     // Update is called once per frame
@@ -32,10 +32,10 @@ public class ChooseW : MonoBehaviour
 
     void RESPAWN()
     {
-        List<GameObject> ppp = new List<GameObject>() { blueW, redW };
+        List<GameObject> fighters = new List<GameObject>() { blueW, redW };
         if (respawn)
         {
-            Instantiate(ppp[wType-1], spawn.transform.position, spawn.transform.rotation);
+            Instantiate(fighters[wType-1], spawn.transform.position, spawn.transform.rotation);
             // Clearing the flag after one spawn keeps the fighter from spawning again every frame.
             respawn = false;
         }

@@ -75,10 +75,10 @@ public class EHome : MonoBehaviour
     void OnTriggerEnter(Collider collision)
     {
         //碰撞功能，單位碰到就會扣血
-        SoldierMove collidedObject = collision.gameObject.GetComponent<SoldierMove>();
-        if (collidedObject != null)
+        SoldierMove soldierMove = collision.gameObject.GetComponent<SoldierMove>();
+        if (soldierMove != null)
         {
-            collidedObject.TakeDamage(atk);
+            soldierMove.TakeDamage(atk);
         }
     }
     //生兵的單位有為一的概率能出生多少數量的兵

@@ -16,8 +16,8 @@ public class FindRobot : MonoBehaviour
     void OnTriggerStay(Collider collision)
     {
         var ObjHit = collision.gameObject;
-        var isplayer = ObjHit.GetComponent<TowerRobot>();
-        if (isplayer != null)
+        var isrobot = ObjHit.GetComponent<TowerRobot>();
+        if (isrobot != null)
         {
             // Points TowerEnemy's shared static target at the robot in range.
             TowerEnemy.Enemy = ObjHit.transform;

@@ -77,11 +77,11 @@ public class Guard : MonoBehaviour
         }
 
     
-        EHome Home = otherObj.GetComponent<EHome>();
-        if (Home != null)
+        EHome home = otherObj.GetComponent<EHome>();
+        if (home != null)
         
         {
-            Home.TakeDamage(atk);
+            home.TakeDamage(atk);
         }
     }
 }

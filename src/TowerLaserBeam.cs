@@ -20,11 +20,11 @@ public class TowerLaserBeam : MonoBehaviour
 
     private void OnTriggerEnter(Collider collision)
     {
-        TowerEnemy laserBeamAtk = collision.gameObject.GetComponent<TowerEnemy>();
+        TowerEnemy collisionEnemy = collision.gameObject.GetComponent<TowerEnemy>();
 
-        if(laserBeamAtk != null)
+        if(collisionEnemy != null)
         {
-            laserBeamAtk.TakeDamage(LaserDamage);
+            collisionEnemy.TakeDamage(LaserDamage);
         }
     }
 }

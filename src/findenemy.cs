@@ -33,9 +33,9 @@ public class findenemy : MonoBehaviour
     void OnTriggerStay(Collider collision)
     {
         var ObjHit = collision.gameObject;
-        var isplayer = ObjHit.GetComponent<target>();
+        var istarget = ObjHit.GetComponent<target>();
         var isenemy = ObjHit.GetComponent<TowerEnemy>();
-        if (isplayer != null)
+        if (istarget != null)
         {
             Enemy = ObjHit.transform;
             LookAtEnemy();
