@@ -31,7 +31,6 @@ public class ElectromagneticBullet : MonoBehaviour
     {
         var ObjHit = collision.gameObject;
         TowerEnemy enemy = ObjHit.GetComponent<TowerEnemy>();
-        var hit = ObjHit.GetComponent<TowerAirWall>();
 
         if (enemy != null)
         {

@@ -17,7 +17,6 @@ public class EnemySword : MonoBehaviour
         pathfinder = GetComponent<UnityEngine.AI.NavMeshAgent>();
         // Throws in Start if no object is tagged "Player".
         Enemy = GameObject.FindGameObjectWithTag("Player").transform;
-        pathfinder = GetComponent<UnityEngine.AI.NavMeshAgent>();
     }
 
     // Update is called once per frame
@@ -54,10 +53,6 @@ public class EnemySword : MonoBehaviour
             {
 
                 pathfinder.SetDestination(Enemy.position);
-            }
-            else
-            {
-                Vector3.Distance(Enemy.position, transform.position);
             }
         }
     }

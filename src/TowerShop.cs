@@ -182,7 +182,6 @@ public class TowerShop : MonoBehaviour
         exwexco = exwco / 2;
         energyAtkExCo = energyAtkCo / 2;
         shockTimeExCo = shockTimeCo / 2;
-        energyAtkExCo = energyAtkCo / 2;
         energySpdExCo = energySpdCo / 2;
         energyRangeExCo = energyRangeCo / 2;
 
