@@ -22,7 +22,7 @@ public class TowerPause : MonoBehaviour
     /// <summary>
     /// Music starts off: false until the first DoOpenMusic call plays the clip.
     /// </summary>
-    bool openShound;
+    bool openSound;
     public Text audioUi;
 
     // Start is called before the first frame update
@@ -91,16 +91,16 @@ public class TowerPause : MonoBehaviour
     public void DoOpenMusic()
     {
         // Pause rather than Stop, so turning music back on resumes where it left off.
-        if (!openShound)
+        if (!openSound)
         {
             audio.Play();
-            openShound = true;
+            openSound = true;
             audioUi.text = "音樂:" + "ON";
         }
         else
         {
             audio.Pause();
-            openShound = false;
+            openSound = false;
             audioUi.text = "音樂:" + "OFF";
         }
     }
