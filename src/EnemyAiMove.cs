@@ -114,15 +114,15 @@ public class EnemyAiMove : MonoBehaviour
     void OnTriggerEnter(Collider collision)
     {
         GameObject other = collision.gameObject;
-        bullet s = other.GetComponent<bullet>();
-        if (s != null)
+        bullet bt = other.GetComponent<bullet>();
+        if (bt != null)
         {
-            s.touch(1);
+            bt.touch(1);
         }
-        Chasebullet s2 = other.GetComponent<Chasebullet>();
-        if (s2 != null)
+        Chasebullet cb = other.GetComponent<Chasebullet>();
+        if (cb != null)
         {
-            s2.touch(1);
+            cb.touch(1);
         }
 
     }

@@ -57,21 +57,21 @@ public class EnemyFighterAi : MonoBehaviour
     void OnTriggerEnter(Collider collision)
     {
         GameObject other = collision.gameObject;
-        bullet s = other.GetComponent<bullet>();
-        if (s != null)
+        bullet bt = other.GetComponent<bullet>();
+        if (bt != null)
         {
-            s.touch(1);
+            bt.touch(1);
         }
         // Ramming the player costs the player 10 hp on each contact.
-        fighter s2 = other.GetComponent<fighter>();
-        if (s2 != null)
+        fighter fb = other.GetComponent<fighter>();
+        if (fb != null)
         {
-            s2.TakeDamage(10);
+            fb.TakeDamage(10);
         }
-        Chasebullet s3 = other.GetComponent<Chasebullet>();
-        if (s3 != null)
+        Chasebullet cb = other.GetComponent<Chasebullet>();
+        if (cb != null)
         {
-            s3.touch(1);
+            cb.touch(1);
         }
 
     }

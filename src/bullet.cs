@@ -49,24 +49,24 @@ public class bullet : MonoBehaviour
     void OnTriggerEnter(Collider collision)
     {
         GameObject other = collision.gameObject;
-        EnemyAiMove s = other.GetComponent<EnemyAiMove>();
-        if (s != null) {
-            s.TakeDamage(atk);
+        EnemyAiMove eam = other.GetComponent<EnemyAiMove>();
+        if (eam != null) {
+            eam.TakeDamage(atk);
         }
-        Boss s2 = other.GetComponent<Boss>();
-        if (s2 != null)
+        Boss boss = other.GetComponent<Boss>();
+        if (boss != null)
         {
-            s2.TakeDamage(atk);
+            boss.TakeDamage(atk);
         }
-        boss2 s3 = other.GetComponent<boss2>();
-        if (s3 != null)
+        boss2 bi = other.GetComponent<boss2>();
+        if (bi != null)
         {
-            s3.TakeDamage(atk);
+            bi.TakeDamage(atk);
         }
-        EnemyFighterAi s4 = other.GetComponent<EnemyFighterAi>();
-        if (s4 != null)
+        EnemyFighterAi efa = other.GetComponent<EnemyFighterAi>();
+        if (efa != null)
         {
-            s4.TakeDamage(atk);
+            efa.TakeDamage(atk);
         }
 
     }
